@@ -1,0 +1,11 @@
+namespace Zentedor.Implantacao.Domain.Sincronizacao
+{
+    public enum TipoDestinatarioMensagem 
+    {
+        TODOS_USUARIOS,
+        ALUNO,
+        TURMA,
+        USUARIO,
+        GRUPO
+    }
+}

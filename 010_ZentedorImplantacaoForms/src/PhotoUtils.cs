@@ -1,0 +1,181 @@
+using Zentedor.Implantacao.Domain.Sincronizacao;
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.IO;
+using System.Drawing.Imaging;
+
+namespace Zentedor.Implantacao.Forms
+{
+  public class PhotoUtils
+  {
+    public event EventHandler ValueChanged;
+    private NumericUpDown _currentControl;
+    private const int RESIZE_BORDER_OFFSET = 15;
+    private decimal _oldValue = 0;
+    private Size _idealSize = new Size();
+    private StatusMouseRecorte _mouseStatus = StatusMouseRecorte.Nada;
+
+    public PhotoUtils(NumericUpDown control)
+    {
+      control.ValueChanged += new EventHandler(control_ValueChanged);
+    }
+
+    public StatusMouseRecorte MouseStatus
+    {
+      get { return _mouseStatus; }
+    }
+
+    private void control_ValueChanged(object sender, EventArgs e)
+    {
+      _currentControl = sender as NumericUpDown;
+      if (ValueChanged != null)
+        ValueChanged(sender, e);
+
+      // Set after handlers run, so GetValueDelta inside a handler gives new minus old: 10 to 12
+      // gives 2.
+      _oldValue = _currentControl.Value;
+    }
+
+    /// <summary>
+    /// Needs one ValueChanged first; until then _currentControl is null.
+    /// </summary>
+    public int GetValueDelta()
+    {
+      return (int)(_currentControl.Value - _oldValue);
+    }
+
+    public StatusMouseRecorte isInArea(Rectangle area, Point mouse)
+    {
+      _mouseStatus = StatusMouseRecorte.Nada;
+
+      // The top edge itself counts as outside; the other edges count as inside.
+      if (mouse.X >= area.X && mouse.X <= area.X + area.Width && mouse.Y > area.Y && mouse.Y <= area.Y + area.Height)
+      {
+        // Corner zones are 15 pixels square and checked in order, so the first match wins where
+        // they overlap.
+        if (mouse.X <= area.X + RESIZE_BORDER_OFFSET && mouse.Y <= area.Y + RESIZE_BORDER_OFFSET)
+          _mouseStatus = StatusMouseRecorte.RedimensionarDireita;
+        else if (mouse.X >= area.X + area.Width - RESIZE_BORDER_OFFSET && mouse.Y <= area.Y + RESIZE_BORDER_OFFSET)
+          _mouseStatus = StatusMouseRecorte.RedimensionarEsquerda;
+        else if (mouse.X <= area.X + RESIZE_BORDER_OFFSET && mouse.Y >= area.Y + area.Height - RESIZE_BORDER_OFFSET)
+          _mouseStatus = StatusMouseRecorte.RedimensionarBaixoDireita;
+        else if (mouse.X >= area.X + area.Width - RESIZE_BORDER_OFFSET && mouse.Y >= area.Y + area.Height - RESIZE_BORDER_OFFSET)
+          _mouseStatus = StatusMouseRecorte.RedimensionarBaixoEsquerda;
+        else
+          _mouseStatus = StatusMouseRecorte.Mover;
+      }
+
+      return _mouseStatus;
+    }
+
+    public Cursor getCursor()
+    {
+      Cursor cursor = Cursors.Default;
+
+      switch (_mouseStatus)
+      {
+        case StatusMouseRecorte.Nada:
+          cursor = Cursors.Default;
+          break;
+
+        case StatusMouseRecorte.Mover:
+          cursor = Cursors.SizeAll;
+          break;
+
+        case StatusMouseRecorte.RedimensionarBaixoEsquerda:
+          cursor = Cursors.PanSE;
+          break;
+
+        case StatusMouseRecorte.RedimensionarBaixoDireita:
+          cursor = Cursors.PanSW;
+          break;
+
+        case StatusMouseRecorte.RedimensionarEsquerda:
+          cursor = Cursors.PanNE;
+          break;
+
+        case StatusMouseRecorte.RedimensionarDireita:
+          cursor = Cursors.PanNW;
+          break;
+      }
+
+      return cursor;
+    }
+
+    public Rectangle limitCropArea(Rectangle photoArea, Rectangle cropArea)
+    {
+      int areaX = cropArea.X;
+      int areaY = cropArea.Y;
+      int areaWidth = cropArea.Width;
+      int areaHeight = cropArea.Height;
+
+      // Probes fix the other axis at 5, which assumes photoArea starts at 0. Photo width 300, crop
+      // X 250 width 100 gives X 200.
+      StatusMouseRecorte test = isInArea(photoArea, new Point(cropArea.X + cropArea.Width, 5));
+      if (test == StatusMouseRecorte.Nada)
+        areaX = photoArea.Width - cropArea.Width;
+
+      // Runs after the right-edge check, so a left edge outside the photo wins with X 0.
+      test = isInArea(photoArea, new Point(cropArea.X, 5));
+      if (test == StatusMouseRecorte.Nada)
+        areaX = 0;
+
+      test = isInArea(photoArea, new Point(5, cropArea.Y + cropArea.Height));
+      if (test == StatusMouseRecorte.Nada)
+        areaY = photoArea.Height - cropArea.Height;
+
+      test = isInArea(photoArea, new Point(5, cropArea.Y));
+      if (test == StatusMouseRecorte.Nada)
+        areaY = 0;
+
+      return new Rectangle(areaX, areaY, areaWidth, areaHeight);
+    }
+
+    public void clipAreaToPhoto(PhotoItem photo, Rectangle cropArea)
+    {
+      Rectangle area = limitCropArea(new Rectangle(0, 0, photo.Width, photo.Height), cropArea);
+
+      // Crop wider than the photo: photo 300, crop X 50 width 400 gives X -100, trimmed here to X
+      // 0 width 300.
+      if (area.X < 0)
+      {
+        area.Width += area.X;
+        area.X = 0;
+      }
+
+      if (area.Y < 0)
+      {
+        area.Height += area.Y;
+        area.Y = 0;
+      }
+
+      // Half the width gap: photo 300 and crop 200 give 50.
+      int deltaOffset = Math.Abs(photo.Width - area.Width);
+      if (area.IsEmpty)
+        deltaOffset = 0;
+
+      photo.Offset = deltaOffset < 0 ? 0 : deltaOffset / 2;
+      photo.CropArea = area;
+    }
+
+    /// <summary>
+    /// Keeps across calls a size with width/height ratio 0.7 to 1, replaced when a later one is
+    /// smaller in either dimension; empty until one fits.
+    /// </summary>
+    public Size GetResizeRatio(string path)
+    {
+      var fileBytes = File.ReadAllBytes(path);
+      var ms = new MemoryStream(fileBytes);
+      var image = System.Drawing.Image.FromStream(ms);
+      var ratio = Math.Round((double)image.Width / (double)image.Height, 2, MidpointRounding.AwayFromZero);
+      if (ratio >= 0.7 && ratio <= 1)
+      {
+        if (_idealSize.IsEmpty) _idealSize = image.Size;
+        else if (_idealSize.Width > image.Size.Width || _idealSize.Height > image.Size.Height) _idealSize = image.Size;
+      }
+      image.Dispose();
+      return _idealSize;
+    }
+  }
+}
