@@ -1,6 +1,6 @@
 using Zentedor.Implantacao.Domain.Repository;
 using Alvetia.Gaia.Domain.Comum;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 using System;
 
 namespace Zentedor.Implantacao.Domain.Sincronizacao
@@ -14,7 +14,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         {
             // Defaults the first sync time to when the object is created.
             PrimeiraSincronizacao = DateTime.Now;
-            Historicos = new HashedSet<HistoricoSincronizacao>();
+            Historicos = new HashSet<HistoricoSincronizacao>();
         }
 
         public virtual string Nome { get; set; }

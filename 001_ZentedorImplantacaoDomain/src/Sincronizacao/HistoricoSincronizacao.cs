@@ -1,7 +1,6 @@
 using Zentedor.Implantacao.Domain.Exception;
 using Zentedor.Implantacao.Domain.Repository;
 using Alvetia.Gaia.Domain.Comum;
-using Iesi.Collections.Generic;
 using System;
 using System.Collections.Generic;
 
@@ -18,7 +17,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         public HistoricoSincronizacao(Contrato contrato)
         {
             InicioExecucao = DateTime.Now;
-            Erros = new HashedSet<ErroSincronizacao>();
+            Erros = new HashSet<ErroSincronizacao>();
             // Always stored as 1.0, whatever the assembly version.
             VersaoAplicacao = "1.0";
             Resultado = ResultadoHistoricoSincronizacao.EM_ANDAMENTO;
@@ -32,7 +31,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         public virtual Boolean Enviado { get; protected set; }
         public virtual ResultadoHistoricoSincronizacao Resultado { get; protected set; }
         public virtual Contrato Contrato { get; set; }
-        public virtual Iesi.Collections.Generic.ISet<ErroSincronizacao> Erros { get; protected set; }
+        public virtual ISet<ErroSincronizacao> Erros { get; protected set; }
         public virtual int Tentativas { get; protected set; }
         /// <summary>
         /// Start ticks as id; two runs started at the same tick share it.

@@ -19,5 +19,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         /// </summary>
         [Description("Consulta sem resultados")]
         NAO_ENVIADO_POR_FALTA_REGISTROS,
+        [Description("Em reenvio")]
+        EM_REENVIO,
     }
 }

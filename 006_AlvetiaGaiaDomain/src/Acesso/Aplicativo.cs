@@ -1,7 +1,6 @@
 using Alvetia.Gaia.Domain.Comum;
 using Alvetia.Gaia.Domain.Comum.Atividade;
 using Alvetia.Gaia.Domain.Comum.Model;
-using Iesi.Collections.Generic;
 
 namespace Alvetia.Gaia.Domain.Acesso
 {

@@ -1,7 +1,7 @@
 using System;
 using Alvetia.Gaia.Domain.Comum;
 using Alvetia.Gaia.Domain.Comum.Model;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Alvetia.Gaia.Domain.Acesso
 {
@@ -12,7 +12,7 @@ namespace Alvetia.Gaia.Domain.Acesso
         {
             // Starts as an empty set so new instances never expose a null Permissoes. The setter
             // can still replace it, including with null.
-            this.Permissoes = new HashedSet<Permissao>();
+            this.Permissoes = new HashSet<Permissao>();
         }
 
         private string _nome;

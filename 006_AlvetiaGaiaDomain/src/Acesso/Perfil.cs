@@ -1,5 +1,5 @@
 using System;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 using Alvetia.Gaia.Domain.Comum.Atividade;
 using Alvetia.Gaia.Domain.Repository;
 using Alvetia.Gaia.Repository.Acesso;
@@ -12,8 +12,8 @@ namespace Alvetia.Gaia.Domain.Acesso
         public Perfil()
         {
             // Both sets start empty so new profiles never expose null for them.
-            this.Usuarios = new HashedSet<PerfilUsuario>();
-            this.Permissoes = new HashedSet<PermissaoPerfil>();
+            this.Usuarios = new HashSet<PerfilUsuario>();
+            this.Permissoes = new HashSet<PermissaoPerfil>();
         }
 
         private ISet<PerfilUsuario> _usuarios;

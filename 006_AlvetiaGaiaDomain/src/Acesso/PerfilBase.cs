@@ -1,5 +1,4 @@
 using System;
-using Iesi.Collections.Generic;
 using Alvetia.Gaia.Domain.Comum;
 using Alvetia.Gaia.Domain.Repository;
 using Alvetia.Gaia.Repository.Acesso;

@@ -1,7 +1,7 @@
 using System;
 using Alvetia.Gaia.Domain.Comum;
 using Alvetia.Gaia.Domain.Comum.Model;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Alvetia.Gaia.Domain.Acesso
 {
@@ -12,7 +12,7 @@ namespace Alvetia.Gaia.Domain.Acesso
         {
             // Starts empty so Permissoes is not null on new instances. Filling it does not set
             // Permissao.Tipo.
-            this.Permissoes = new HashedSet<Permissao>();
+            this.Permissoes = new HashSet<Permissao>();
         }
         private string _nome;
         public virtual string Nome

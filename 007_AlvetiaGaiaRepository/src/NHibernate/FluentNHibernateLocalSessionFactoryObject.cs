@@ -9,7 +9,6 @@ namespace Alvetia.Gaia.Repository.NHibernate
     using Alvetia.Gaia.Domain;
     using FluentNHibernate.Cfg;
     using global::NHibernate.Cfg;
-    using global::NHibernate.Envers;
     using Spring.Data.NHibernate;
 
     #endregion
@@ -20,7 +19,6 @@ namespace Alvetia.Gaia.Repository.NHibernate
     /// </summary>
     public class FluentNHibernateLocalSessionFactoryObject : LocalSessionFactoryObject
     {
-        public IRevisionListener RevisionListener { get; set; }
         public string[] FluentNHibernateMappingAssemblies { get; set; }
         public string FluentNHibernateExportDirectory { get; set; }
         public IList<Assembly> Assemblies { get; set; }

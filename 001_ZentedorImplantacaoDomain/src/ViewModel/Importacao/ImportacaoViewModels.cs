@@ -1,5 +1,6 @@
 using Zentedor.Implantacao.Domain.Sincronizacao;
 using Alvetia.Gaia.Domain.ViewModel.Comum;
+using Alvetia.Cronus.Academico.Domain.ViewModel.Comum;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,3 @@
-using System.Web.Mvc;
-using System.Web.Routing;
 
 namespace Alvetia.Gaia.Domain.ViewModel.Comum
 {

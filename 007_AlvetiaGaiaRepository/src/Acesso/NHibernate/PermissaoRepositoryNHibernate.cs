@@ -25,8 +25,8 @@ namespace Alvetia.Gaia.Repository.Acesso.NHibernate
             // matching row, so logins can repeat.
             return HibernateTemplate.Execute(session => session.QueryOver<Usuario>()
                 .WhereRestrictionOn(usu => usu.Login).IsLike("%" + login + "%")
-                .JoinQueryOver(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
-                .JoinQueryOver(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
+                .JoinQueryOver<PerfilUsuario>(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
+                .JoinQueryOver<PermissaoPerfil>(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
                 .WhereRestrictionOn(perm => perm.Nome).IsLike("%" + permissao + "%")
                 .Select(usua => usua.Login).List<string>().ToArray());
         }
@@ -62,8 +62,8 @@ namespace Alvetia.Gaia.Repository.Acesso.NHibernate
         public string[] FindAllLoginByPermissao(string permissao)
         {
             return HibernateTemplate.Execute(session => session.QueryOver<Usuario>()                
-                .JoinQueryOver(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
-                .JoinQueryOver(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
+                .JoinQueryOver<PerfilUsuario>(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
+                .JoinQueryOver<PermissaoPerfil>(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
                 .Where(perm => perm.Nome == permissao)
                 .Select(usua => usua.Login)
                 .Cacheable()
@@ -77,8 +77,8 @@ namespace Alvetia.Gaia.Repository.Acesso.NHibernate
         public bool IsUsuarioInPermissao(string login, params string[] permissoes)
         {
             return HibernateTemplate.Execute(session => session.QueryOver<Usuario>().Where(usu => usu.Login == login)
-                .JoinQueryOver(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
-                .JoinQueryOver(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
+                .JoinQueryOver<PerfilUsuario>(usuPer => usuPer.Perfis).JoinQueryOver(perf => perf.Perfil)
+                .JoinQueryOver<PermissaoPerfil>(perPerm => perPerm.Permissoes).JoinQueryOver(perm => perm.Permissao)
                 .WhereRestrictionOn(perm => perm.Nome).IsIn(permissoes)
                 .Cacheable()
                 .RowCount() > 0);

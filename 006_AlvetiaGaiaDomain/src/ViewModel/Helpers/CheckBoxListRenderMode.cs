@@ -1,0 +1,8 @@
+namespace Alvetia.Gaia.Domain.ViewModel.Helpers
+{
+    public enum CheckBoxListRenderMode
+    {
+        Vertical,
+        Horizontal
+    }
+}
