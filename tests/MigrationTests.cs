@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using FluentMigrator.Runner;
-using Microsoft.Extensions.DependencyInjection;
 using Mono.Data.Sqlite;
 using Xunit;
-using Zentedor.Implantacao.Migrations.Aquaman;
+using Zentedor.Implantacao.Repository.Migrations;
 
 namespace Zentedor.Implantacao.Tests
 {
@@ -14,14 +12,10 @@ namespace Zentedor.Implantacao.Tests
         [Fact]
         public void Migration1CreatesTheLocalTables()
         {
-            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-            var connectionString = "Data Source=" + file;
-            var services = new ServiceCollection().AddFluentMigratorCore()
-                .ConfigureRunner(rb => rb.AddSQLite().WithGlobalConnectionString(connectionString)
-                    .ScanIn(typeof(ImplantacaoMigration1).Assembly).For.Migrations())
-                .BuildServiceProvider(false);
-            using (var scope = services.CreateScope())
-                scope.ServiceProvider.GetRequiredService<IMigrationRunner>().MigrateUp();
+            var connectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            Runner.MigrateToLatest(connectionString);
+            // A second run finds nothing left to apply.
+            Runner.MigrateToLatest(connectionString);
 
             var expected = new Dictionary<string, string[]>
             {

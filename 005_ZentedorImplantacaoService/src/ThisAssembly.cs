@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
-using Zentedor.Implantacao.Service.Properties;
 
 [assembly: AssemblyTitle(ThisAssembly.AssemblyProduct)]
 [assembly: AssemblyDescription("")]

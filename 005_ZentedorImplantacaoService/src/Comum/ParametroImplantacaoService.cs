@@ -6,7 +6,6 @@ using Zentedor.Implantacao.Resources;
 using Zentedor.Implantacao.Service.Acesso;
 using Alvetia.Gaia.Domain.Comum;
 using Alvetia.Gaia.Service.Comum;
-using Alvetia.Gaia.Service.Responsavel;
 using System;
 
 namespace Zentedor.Implantacao.Service.Comum

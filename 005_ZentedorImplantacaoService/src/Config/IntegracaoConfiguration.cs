@@ -1,6 +1,5 @@
 using Zentedor.Implantacao.Service.Acesso;
 using Zentedor.Implantacao.Service.Sincronizacao;
-using Zentedor.Implantacao.Service.Util;
 using Alvetia.Gaia.Repository.Comum.NHibernate;
 using Alvetia.Gaia.Service.Comum;
 using Spring.Context;

@@ -3,7 +3,6 @@ using Zentedor.Implantacao.Domain.Exception;
 using Zentedor.Implantacao.Domain.Repository;
 using Zentedor.Implantacao.Domain.Sincronizacao;
 using Zentedor.Implantacao.Domain.ViewModel;
-using Zentedor.Implantacao.Domain.ViewModel.Sincronizacao;
 using Zentedor.Implantacao.Resources;
 using Zentedor.Implantacao.Service.Acesso;
 using Alvetia.Cronus.Academico.Domain.ViewModel.Comum;
@@ -178,14 +177,14 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
 
                         // A result other than EmAndamento, Sucesso or Falha also ends polling
                         // without changing the history.
-                        if (ResultadoHistoricoSincronizacao.EmAndamento.Equals(resp.Resultado))
+                        if (ResultadoHistoricoSincronizacao.EM_ANDAMENTO.Equals(resp.Resultado))
                             continue;
 
-                        if (ResultadoHistoricoSincronizacao.Sucesso.Equals(resp.Resultado))
+                        if (ResultadoHistoricoSincronizacao.OK.Equals(resp.Resultado))
                         {
                             historico.ConfirmarEnvioComSucesso();
                         }
-                        else if (ResultadoHistoricoSincronizacao.Falha.Equals(resp.Resultado))
+                        else if (ResultadoHistoricoSincronizacao.NAO_OK.Equals(resp.Resultado))
                         {
                             historico.ComErro().ConfirmarEnvio().SetLog(resp.Log);
                         }

@@ -26,10 +26,10 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
         [Spring.Transaction.Interceptor.Transaction]
         public void FinalizarHistoricosPendentes()
 		{
-            // Covers runs left open, and runs in EmReenvio, that started on a calendar day at
+            // Covers runs left open, and runs in EM_REENVIO, that started on a calendar day at
             // least two days back. The full set is loaded and filtered in memory.
             List<HistoricoSincronizacao> historicosEmReenvioOuEmAndamento =
-                FindAll().Where(h => (h.FimExecucao == null || h.Resultado == ResultadoHistoricoSincronizacao.EmReenvio)
+                FindAll().Where(h => (h.FimExecucao == null || h.Resultado == ResultadoHistoricoSincronizacao.EM_REENVIO)
                                                && h.InicioExecucao.Date <= DateTime.Now.AddDays(-2).Date).ToList();
 			
             foreach (var historico in historicosEmReenvioOuEmAndamento)

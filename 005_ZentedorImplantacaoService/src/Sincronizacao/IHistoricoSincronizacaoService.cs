@@ -1,7 +1,6 @@
 using System;
 using Zentedor.Implantacao.Domain.Sincronizacao;
 using Alvetia.Gaia.Service.Comum;
-using Alvetia.Gaia.Service.Localidade;
 
 namespace Zentedor.Implantacao.Service.Sincronizacao
 {

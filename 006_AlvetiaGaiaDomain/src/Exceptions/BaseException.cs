@@ -45,3 +45,25 @@ namespace Alvetia.Gaia.Domain.Exceptions
         }
     }
 }
+
+namespace Alvetia.Gaia.Domain.Exceptions
+{
+    /// <summary>
+    /// Failure of the file storage service.
+    /// </summary>
+    [Serializable]
+    public class StorageProviderException : BaseException
+    {
+        public StorageProviderException(string message) : base(message)
+        {
+        }
+
+        public StorageProviderException(string message, Exception inner) : base(message, inner)
+        {
+        }
+
+        protected StorageProviderException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+    }
+}

@@ -68,6 +68,8 @@ namespace Alvetia.Gaia.Domain.Repository
         IList<TEntity> FindAll<TEntity>(Order<TEntity> order) where TEntity : EntityWithTypedId<int>;
         IList<TEntity> FindAll<TEntity>(Order<TEntity> order, params Expression<Func<TEntity, bool>>[] where) where TEntity : EntityWithTypedId<int>;
         IPagedList<TEntity> FindAll<TEntity>(Order<TEntity> order, int max, int page, params Expression<Func<TEntity, bool>>[] where) where TEntity : EntityWithTypedId<int>;
+        IPagedList<TEntity> FindAll<TEntity>(object example) where TEntity : EntityWithTypedId<int>;
+        IPagedList<TEntity> FindAll<TEntity>(object example, Order<TEntity> order, int max, int page) where TEntity : EntityWithTypedId<int>;
         bool IsAttached<TEntity>(TEntity entity) where TEntity : EntityWithTypedId<int>;
         void ForceFlush();
         void ClearCache();

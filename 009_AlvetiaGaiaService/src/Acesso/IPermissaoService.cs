@@ -41,8 +41,6 @@ namespace Alvetia.Gaia.Service.Acesso
 		/// </summary>
 		bool IsUsuarioLogadoInPermissao(params string[] permissoes);
 
-		IList<Usuario> FindAllUsuarioByPermissao(params string[] permissoes);
-
 		IList<Permissao> FindAllByTipoPermissao(TipoPermissao tipo);
 
 		IList<Permissao> FindAllByTipoPermissao(string tipo);

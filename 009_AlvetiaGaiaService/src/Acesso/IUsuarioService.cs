@@ -54,6 +54,8 @@ namespace Alvetia.Gaia.Service.Acesso
 
 		IList<object> FindAllUsuarioAnonimoByIds(IList<int> ids);
 
+		IList<Usuario> FindAllUsuariosByPermissao(params string[] permissao);
+
 		IList<object> FindAllUsuarioAnonimoByNomeOuEmail(string nomeOuEmail, bool retornarNomeComoId);
 
 		/// <summary>

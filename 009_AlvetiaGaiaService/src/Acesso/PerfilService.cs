@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Alvetia.Gaia.Domain.Exceptions;
 using Alvetia.Gaia.Repository.Acesso;
-using Alvetia.Gaia.Domain.Collections;
 using Alvetia.Gaia.Resources;
 using Alvetia.Gaia.Service.Comum;
 using Spring.Transaction;

@@ -285,7 +285,7 @@ namespace Alvetia.Gaia.Service.Acesso
             if (!usuario.Modulos.Any())
             {
                 var modulosSistema = ParametroService.ModulosPadroesCriacaoUsuario;
-                usuario.Modulos.AddAll(modulosSistema.Select(md => new ModuloSistemaUsuario(md, usuario)).ToList());
+                usuario.Modulos.UnionWith(modulosSistema.Select(md => new ModuloSistemaUsuario(md, usuario)).ToList());
             }
 
 
@@ -439,7 +439,7 @@ namespace Alvetia.Gaia.Service.Acesso
                             {
                                 continue;
                             }
-                            var validationContext = new ValidationContext(dadosImportacao);
+                            var validationContext = new System.ComponentModel.DataAnnotations.ValidationContext(dadosImportacao);
                             var results = new Collection<ValidationResult>();
                             if (!Validator.TryValidateObject(dadosImportacao, validationContext, results))
                             {
@@ -597,7 +597,7 @@ namespace Alvetia.Gaia.Service.Acesso
             var usuario = FindAll<Usuario>().Where(u => u.Id == id).FirstOrDefault();
 
             if (this.LoginExists(usuario.Login))
-                erros.Add(string.Format(AcessoResources.acesso_usuario_erro_login_existente, "login"));
+                erros.AddLast(string.Format(AcessoResources.acesso_usuario_erro_login_existente, "login"));
             
             return erros.ToList<object>();
         }

@@ -7,6 +7,6 @@ namespace Alvetia.Gaia.Service.AsyncTasks
     public interface ISchedulerJobService
     {
         SchedulerFactoryObject SchedulerFactory { get; set; }
-        IScheduler Scheduler { get; }
+        IScheduler Scheduler { get; set; }
     }
 }

@@ -99,7 +99,7 @@ namespace Alvetia.Gaia.Service.Comum
                 var stream = new MemoryStream(file.BinarioTransient);
                 var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
 
-                using (var amazonClient = AWSClientFactory.CreateAmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
+                using (var amazonClient = new AmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
                 {
                     var request = new PutObjectRequest()
                     {
@@ -135,7 +135,7 @@ namespace Alvetia.Gaia.Service.Comum
                 var bucketName = GetRemoteFileName(info.FolderName, this.ParametroService.NomeBucket);
                 var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
                 
-                using (var amazonClient = AWSClientFactory.CreateAmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
+                using (var amazonClient = new AmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
                 {
                     var request = new DeleteObjectRequest()
                     {
@@ -219,7 +219,7 @@ namespace Alvetia.Gaia.Service.Comum
                 var key = GetRemoteFileName(fileName, folder);
                 var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
                 
-                using (var amazonClient = AWSClientFactory.CreateAmazonS3Client(AmazonAccessKey, AmazonSecretKey, config))
+                using (var amazonClient = new AmazonS3Client(AmazonAccessKey, AmazonSecretKey, config))
                 {
                     var request = new GetObjectRequest()
                     {

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Alvetia.Gaia.Domain.Comum;
-using Alvetia.Gaia.Domain.Comum.Enum;
 using Alvetia.Gaia.Repository.Comum;
 using Alvetia.Gaia.Resources;
 using Spring.Transaction.Support;

@@ -9,6 +9,11 @@ namespace Alvetia.Gaia.Service.Comum
     {
         public ClienteService(IClienteRepository repository) : base(repository) { }
 
+        public override System.Collections.Generic.ICollection<string> Validar(Cliente entity)
+        {
+            throw new NotImplementedException("Não existe método de validação neste serviço");
+        }
+
         /// <summary>
         /// Returns null instead of throwing when the lookup fails for any reason, so callers must
         /// check for null.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Alvetia.Gaia.Domain;
 using Alvetia.Gaia.Domain.Comum;
-using Alvetia.Gaia.Domain.Utils;
 using Alvetia.Gaia.Repository.Comum;
 using Spring.Context;
 using Alvetia.Gaia.Domain.Acesso;

@@ -1,14 +1,10 @@
 using Alvetia.Gaia.Domain.Comum;
-using Alvetia.Gaia.Domain.Comum.ParametroDomain;
 using Alvetia.Gaia.Resources;
-using Alvetia.Gaia.Utils.Comum.Exceptions;
 using Spring.Objects.Factory.Attributes;
 
 using System;
 using RazorEngine;
-using RazorEngine.Templating;
 using Alvetia.Gaia.Repository;
-using RazorEngine.Configuration;
 using System.Net.Mail;
 using Alvetia.Gaia.Domain.Comum.Model;
 using System.Net.Mime;

@@ -2,7 +2,6 @@ using System.Net.Mail;
 using ActionMailer.Net;
 using ActionMailer.Net.Standalone;
 using RazorEngine;
-using Spring.Util;
 using System;
 
 namespace Alvetia.Gaia.Service.Mailer

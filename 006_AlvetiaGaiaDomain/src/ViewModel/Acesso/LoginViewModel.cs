@@ -49,3 +49,56 @@ namespace Alvetia.Gaia.Domain.ViewModel.Acesso
         public List<Permissao> Permissoes { get; set; }
     }
 }
+
+namespace Alvetia.Gaia.Domain.ViewModel.Acesso
+{
+    public class LoginMovelViewModel
+    {
+    }
+
+    /// <summary>
+    /// A user read from an import file.
+    /// </summary>
+    public class UsuarioCadastroViewModel
+    {
+        [Required]
+        public string Login { get; set; }
+
+        [Required]
+        [EmailAddress]
+        public string Email { get; set; }
+
+        public string RepetirEmail { get; set; }
+
+        [Required]
+        public string NomeCompleto { get; set; }
+    }
+}
+
+namespace Alvetia.Gaia.Domain.ViewModel.Push
+{
+    public class AtualizarPushViewModel
+    {
+    }
+}
+
+namespace Alvetia.Gaia.Domain.ViewModel.Comunicacao
+{
+    using Alvetia.Gaia.Domain.Comunicacao;
+
+    /// <summary>
+    /// A message to send to users through the given senders; Texto is a template over Model.
+    /// </summary>
+    public class MensagemViewModel
+    {
+        public IEnumerable<Usuario> Destinatarios { get; set; }
+
+        public TipoSender[] Senders { get; set; }
+
+        public object Model { get; set; }
+
+        public string Titulo { get; set; }
+
+        public string Texto { get; set; }
+    }
+}

@@ -149,6 +149,24 @@ namespace Alvetia.Gaia.Repository.Comum.NHibernate
             });
         }
 
+        /// <summary>
+        /// Every entity like the example (its non-null properties), as one page.
+        /// </summary>
+        public IPagedList<TEntity> FindAll<TEntity>(object example) where TEntity : EntityWithTypedId<int>
+        {
+            return FindAll<TEntity>(example, null, int.MaxValue, 1);
+        }
+
+        /// <summary>
+        /// Query by example: the entities whose properties equal the example's non-null ones, ordered
+        /// (by Id when no order is given) and paged.
+        /// </summary>
+        public IPagedList<TEntity> FindAll<TEntity>(object example, Order<TEntity> order, int max, int page) where TEntity : EntityWithTypedId<int>
+        {
+            Order<TEntity> ord = order ?? new Order<TEntity>("Id");
+            return HibernateTemplate.Execute(session => session.QueryOver<TEntity>().Where(Example.Create(example)).OrderBy(ord).ToPagedList(page, max));
+        }
+
         public bool IsAttached<TEntity>(TEntity entity) where TEntity : EntityWithTypedId<int>
         {
             return HibernateTemplate.Contains(entity);

@@ -1,5 +1,4 @@
 using System;
-using Alvetia.Gaia.Domain.Atividade;
 
 namespace Alvetia.Gaia.Service.Comum.Atividade
 {
