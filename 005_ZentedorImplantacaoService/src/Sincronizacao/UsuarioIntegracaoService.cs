@@ -53,6 +53,9 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
             // Done inside the same transaction, so the old user is removed and the new one saved
             // together; at most one user stays stored.
             ExcluirAtual();
+            // NHibernate runs an identity insert at once but a delete only at flush: the old row must go
+            // first, or a new user with the same login breaks the unique Login column.
+            Repository.ForceFlush();
 
             var usuario = new UsuarioIntegracao();
             usuario.Login = viewModel.Login;
