@@ -1,6 +1,3 @@
-using Zentedor.Implantacao.Services;
-using Alvetia.Gaia.Domain.Model;
-using Alvetia.Gaia.Domain.Utils.Extensions;
 using Alvetia.Gaia.Utils;
 using log4net;
 using System;

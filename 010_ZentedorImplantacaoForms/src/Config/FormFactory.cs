@@ -24,8 +24,8 @@ namespace Zentedor.Implantacao.Forms.Config
     public static FrmLogin FrmLogin { get { return CreateForm(ref _frmLogin, FormWindowState.Normal, false); } }
     private static FrmConHistoricoSincronizacao _frmConHistoricoSincronizacao;
     public static FrmConHistoricoSincronizacao FrmConHistoricoSincronizacao { get { return CreateForm(ref _frmConHistoricoSincronizacao); } }
-    private static FrmAguarde _frmAguarde;
-    public static FrmAguarde FrmAguarde { get { return CreateForm(ref _frmAguarde, FormWindowState.Normal, false); } }
+    private static FrmLoading _frmAguarde;
+    public static FrmLoading FrmAguarde { get { return CreateForm(ref _frmAguarde, FormWindowState.Normal, false); } }
     private static FrmVerLogControleSincronizacao _frmVerLogControleSincronizacao;
     public static FrmVerLogControleSincronizacao FrmVerLogControleSincronizacao { get { return CreateForm(ref _frmVerLogControleSincronizacao, FormWindowState.Normal, false); } }
     private static FrmInfoIntegrador _frmInfoIntegrador;

@@ -1,12 +1,7 @@
-using Zentedor.Implantacao.Domain.Importacao;
-using CoreTechs.Common;
-using CoreTechs.Common.Collections;
 using Zentedor.Implantacao.Domain.Acesso;
 using Zentedor.Implantacao.Domain.Sincronizacao;
 using Zentedor.Implantacao.Domain.ViewModel;
 using Zentedor.Implantacao.Domain.ViewModel.Importacao;
-using Zentedor.Implantacao.Domain.ViewModel.Logs;
-using Zentedor.Implantacao.Forms.Util;
 using Zentedor.Implantacao.Resources;
 using Zentedor.Implantacao.Service.Sincronizacao;
 using ExcelDataReader;
@@ -26,9 +21,6 @@ using System.Windows.Forms;
 using Alvetia.Gaia.Service.Acesso;
 using Alvetia.Cronus.Academico.Domain.ViewModel.Comum;
 using System.Security.Cryptography;
-using Alvetia.Cronus.Academico.Domain.ViewModel.Turma;
-using Alvetia.Cronus.Academico.Domain.ViewModel.Aluno;
-using Alvetia.Gaia.Utils.Net;
 
 namespace Zentedor.Implantacao.Forms.Importacao
 {

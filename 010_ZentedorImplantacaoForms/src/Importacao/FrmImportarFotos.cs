@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
-using Amazon.Rekognition.Model;
 using Spring.Stereotype;
 using Spring.Objects.Factory.Attributes;
 using Spring.Objects.Factory.Support;
