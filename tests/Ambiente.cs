@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using AutoMapper;
 using Alvetia.Gaia.Utils;
 using Mono.Data.Sqlite;
 using Plataforma;
-using Spring.Context.Support;
 using Xunit;
 using Zentedor.Implantacao.Domain.ViewModel;
-using Zentedor.Implantacao.Repository.Migrations;
-using Zentedor.Implantacao.Repository.Sincronizacao.NHibernate;
-using Zentedor.Implantacao.Service.Config;
+using Zentedor.Implantacao.Forms;
 using Zentedor.Implantacao.Service.Sincronizacao;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,9 +16,9 @@ using Zentedor.Implantacao.Service.Sincronizacao;
 namespace Zentedor.Implantacao.Tests
 {
     /// <summary>
-    /// One environment for the whole test run, as the program has one per process: a migrated SQLite
-    /// file, the object container built like the program's start, and the platform stand-in on a free
-    /// loopback port with the user "implantacao" / "senha123".
+    /// One environment for the whole test run, as the program has one per process: the program's start
+    /// (Program.Iniciar) over a new SQLite file, a display for the windows, and the platform stand-in on a
+    /// free loopback port with the user "implantacao" / "senha123".
     /// </summary>
     public static class Ambiente
     {
@@ -38,11 +34,8 @@ namespace Zentedor.Implantacao.Tests
         private static PlataformaServer Iniciar()
         {
             ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-            Runner.MigrateToLatest(ConnectionString);
-            var context = new CodeConfigApplicationContext(new Dictionary<string, string> { { "ConnectionString", ConnectionString } });
-            context.Scan(typeof(IntegracaoConfiguration).Assembly, typeof(ContratoRepositoryNHibernate).Assembly);
-            ObjectFactory.Context = context;
-            Mapper.Initialize(cfg => { cfg.CreateMissingTypeMaps = true; cfg.ValidateInlineMaps = false; });
+            Janelas.Iniciar();
+            Zentedor.Implantacao.Forms.Program.Iniciar(ConnectionString);
 
             var server = new PlataformaServer(PortaLivre(), new Dictionary<string, string> { { Login, Senha } },
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plataforma.json"));

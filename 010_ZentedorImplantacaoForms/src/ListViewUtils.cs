@@ -106,22 +106,22 @@ namespace Zentedor.Implantacao.Forms
                 switch (subItens[2])
                 {
                     case "Usuário":
-                        r.Contrato = ContratoImportacao.Usuario;
+                        r.Contrato = ContratoImportacao.USUARIO;
                         break;
                     case "Aluno":
-                        r.Contrato = ContratoImportacao.Aluno;
+                        r.Contrato = ContratoImportacao.ALUNO;
                         break;
                     case "Turma":
-                        r.Contrato = ContratoImportacao.Turma;
+                        r.Contrato = ContratoImportacao.TURMA;
                         break;
                     case "Usuário x Turma":
-                        r.Contrato = ContratoImportacao.UsuarioTurma;
+                        r.Contrato = ContratoImportacao.USUARIO_TURMA;
                         break;
                     case "Usuário x Aluno":
-                        r.Contrato = ContratoImportacao.UsuarioAluno;
+                        r.Contrato = ContratoImportacao.USUARIO_ALUNO;
                         break;
                     case "Aluno x Turma":
-                        r.Contrato = ContratoImportacao.AlunoTurma;
+                        r.Contrato = ContratoImportacao.ALUNO_TURMA;
                         break;
                 }
             }

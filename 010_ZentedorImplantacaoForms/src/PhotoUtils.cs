@@ -14,7 +14,7 @@ namespace Zentedor.Implantacao.Forms
     private const int RESIZE_BORDER_OFFSET = 15;
     private decimal _oldValue = 0;
     private Size _idealSize = new Size();
-    private StatusMouseRecorte _mouseStatus = StatusMouseRecorte.Nada;
+    private StatusMouseRecorte _mouseStatus = StatusMouseRecorte.FORA;
 
     public PhotoUtils(NumericUpDown control)
     {
@@ -47,7 +47,7 @@ namespace Zentedor.Implantacao.Forms
 
     public StatusMouseRecorte isInArea(Rectangle area, Point mouse)
     {
-      _mouseStatus = StatusMouseRecorte.Nada;
+      _mouseStatus = StatusMouseRecorte.FORA;
 
       // The top edge itself counts as outside; the other edges count as inside.
       if (mouse.X >= area.X && mouse.X <= area.X + area.Width && mouse.Y > area.Y && mouse.Y <= area.Y + area.Height)
@@ -55,15 +55,15 @@ namespace Zentedor.Implantacao.Forms
         // Corner zones are 15 pixels square and checked in order, so the first match wins where
         // they overlap.
         if (mouse.X <= area.X + RESIZE_BORDER_OFFSET && mouse.Y <= area.Y + RESIZE_BORDER_OFFSET)
-          _mouseStatus = StatusMouseRecorte.RedimensionarDireita;
+          _mouseStatus = StatusMouseRecorte.REDIMENSIONAR_NW;
         else if (mouse.X >= area.X + area.Width - RESIZE_BORDER_OFFSET && mouse.Y <= area.Y + RESIZE_BORDER_OFFSET)
-          _mouseStatus = StatusMouseRecorte.RedimensionarEsquerda;
+          _mouseStatus = StatusMouseRecorte.REDIMENSIONAR_NE;
         else if (mouse.X <= area.X + RESIZE_BORDER_OFFSET && mouse.Y >= area.Y + area.Height - RESIZE_BORDER_OFFSET)
-          _mouseStatus = StatusMouseRecorte.RedimensionarBaixoDireita;
+          _mouseStatus = StatusMouseRecorte.REDIMENSIONAR_SW;
         else if (mouse.X >= area.X + area.Width - RESIZE_BORDER_OFFSET && mouse.Y >= area.Y + area.Height - RESIZE_BORDER_OFFSET)
-          _mouseStatus = StatusMouseRecorte.RedimensionarBaixoEsquerda;
+          _mouseStatus = StatusMouseRecorte.REDIMENSIONAR_SE;
         else
-          _mouseStatus = StatusMouseRecorte.Mover;
+          _mouseStatus = StatusMouseRecorte.TRANSLADAR;
       }
 
       return _mouseStatus;
@@ -75,27 +75,27 @@ namespace Zentedor.Implantacao.Forms
 
       switch (_mouseStatus)
       {
-        case StatusMouseRecorte.Nada:
+        case StatusMouseRecorte.FORA:
           cursor = Cursors.Default;
           break;
 
-        case StatusMouseRecorte.Mover:
+        case StatusMouseRecorte.TRANSLADAR:
           cursor = Cursors.SizeAll;
           break;
 
-        case StatusMouseRecorte.RedimensionarBaixoEsquerda:
+        case StatusMouseRecorte.REDIMENSIONAR_SE:
           cursor = Cursors.PanSE;
           break;
 
-        case StatusMouseRecorte.RedimensionarBaixoDireita:
+        case StatusMouseRecorte.REDIMENSIONAR_SW:
           cursor = Cursors.PanSW;
           break;
 
-        case StatusMouseRecorte.RedimensionarEsquerda:
+        case StatusMouseRecorte.REDIMENSIONAR_NE:
           cursor = Cursors.PanNE;
           break;
 
-        case StatusMouseRecorte.RedimensionarDireita:
+        case StatusMouseRecorte.REDIMENSIONAR_NW:
           cursor = Cursors.PanNW;
           break;
       }
@@ -113,20 +113,20 @@ namespace Zentedor.Implantacao.Forms
       // Probes fix the other axis at 5, which assumes photoArea starts at 0. Photo width 300, crop
       // X 250 width 100 gives X 200.
       StatusMouseRecorte test = isInArea(photoArea, new Point(cropArea.X + cropArea.Width, 5));
-      if (test == StatusMouseRecorte.Nada)
+      if (test == StatusMouseRecorte.FORA)
         areaX = photoArea.Width - cropArea.Width;
 
       // Runs after the right-edge check, so a left edge outside the photo wins with X 0.
       test = isInArea(photoArea, new Point(cropArea.X, 5));
-      if (test == StatusMouseRecorte.Nada)
+      if (test == StatusMouseRecorte.FORA)
         areaX = 0;
 
       test = isInArea(photoArea, new Point(5, cropArea.Y + cropArea.Height));
-      if (test == StatusMouseRecorte.Nada)
+      if (test == StatusMouseRecorte.FORA)
         areaY = photoArea.Height - cropArea.Height;
 
       test = isInArea(photoArea, new Point(5, cropArea.Y));
-      if (test == StatusMouseRecorte.Nada)
+      if (test == StatusMouseRecorte.FORA)
         areaY = 0;
 
       return new Rectangle(areaX, areaY, areaWidth, areaHeight);
@@ -167,7 +167,16 @@ namespace Zentedor.Implantacao.Forms
     {
       var fileBytes = File.ReadAllBytes(path);
       var ms = new MemoryStream(fileBytes);
-      var image = System.Drawing.Image.FromStream(ms);
+      System.Drawing.Image image;
+      // A file that cannot be decoded leaves the size as it was; the caller moves it to Erro_img.
+      try
+      {
+        image = System.Drawing.Image.FromStream(ms);
+      }
+      catch (Exception)
+      {
+        return _idealSize;
+      }
       var ratio = Math.Round((double)image.Width / (double)image.Height, 2, MidpointRounding.AwayFromZero);
       if (ratio >= 0.7 && ratio <= 1)
       {

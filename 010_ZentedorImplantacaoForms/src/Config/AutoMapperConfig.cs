@@ -16,12 +16,21 @@ namespace Zentedor.Implantacao.Forms.Config
     /// </summary>
     public static void CreateMaps()
     {
+      // One configuration for the whole program. The entity/view model maps that TransformHelper and
+      // the framework's services use are created on first use, and view model members that the entity
+      // lacks (IsEdicao, for example) are left alone.
+      Mapper.Initialize(cfg =>
+      {
+        cfg.CreateMissingTypeMaps = true;
+        cfg.ValidateInlineMaps = false;
+
       // Mapeando 'ParametroRespostaApiViewModel' para 'Parametro'
-      Mapper.CreateMap<ParametroRespostaApiViewModel, Parametro>()
+      cfg.CreateMap<ParametroRespostaApiViewModel, Parametro>()
           .ForMember(p => p.Id, opt => opt.Ignore())
           .ForMember(p => p.Tipo, opt => opt.Ignore())
           .ForMember(p => p.Ajuda, opt => opt.Ignore())
           .ForMember(p => p.Tipo, opt => opt.MapFrom(vm => (TipoCampoParametro)Enum.Parse(typeof(TipoCampoParametro), vm.Tipo)));
+      });
     }
   }
 }

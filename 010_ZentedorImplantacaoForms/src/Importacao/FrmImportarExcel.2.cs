@@ -44,7 +44,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 // Students are deduplicated by registroAcademico, and the first row with a given
                 // value wins. For example, three rows with RA 123 send only the first one.
-                String contratoAluno = contratoToURL(ContratoImportacao.Aluno);
+                String contratoAluno = contratoToURL(ContratoImportacao.ALUNO);
 
                 // When students exist, this control is the root node that the other contracts
                 // below attach to.
@@ -63,7 +63,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             // sent as they are.
             if (usuarios.Any())
             {
-                String contratoUsuario = contratoToURL(ContratoImportacao.Usuario);
+                String contratoUsuario = contratoToURL(ContratoImportacao.USUARIO);
 
                 ControleSincronizacao controleUsuario = new ControleSincronizacao();
                 controleUsuario.SetContrato(contratoUsuario)
@@ -88,7 +88,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var turmas = reconstructTurma().DistinctBy(i => i.apelido.ToLowerInvariant()).ToList();
             if (turmas.Any())
             {
-                String contratoTurma = contratoToURL(ContratoImportacao.Turma);
+                String contratoTurma = contratoToURL(ContratoImportacao.TURMA);
 
                 ControleSincronizacao controleTurma = new ControleSincronizacao();
                 controleTurma.SetContrato(contratoTurma)
@@ -112,7 +112,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var usuarioAlunos = reconstructUsuarioAluno().DistinctBy(i => new { i.idIntegracaoAluno, i.idIntegracaoUsuario }).ToList();
             if (usuarioAlunos.Any())
             {
-                String contratoUsuarioAluno = contratoToURL(ContratoImportacao.UsuarioAluno);
+                String contratoUsuarioAluno = contratoToURL(ContratoImportacao.USUARIO_ALUNO);
 
                 ControleSincronizacao controleUsuarioAluno = new ControleSincronizacao();
                 controleUsuarioAluno.SetContrato(contratoUsuarioAluno)
@@ -134,7 +134,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var usuarioTurmas = reconstructUsuarioTurma().DistinctBy(i => new { i.idIntegracaoTurma, i.idIntegracaoUsuario }).ToList();
             if (usuarioTurmas.Any())
             {
-                String contratoUsuarioTurma = contratoToURL(ContratoImportacao.UsuarioTurma);
+                String contratoUsuarioTurma = contratoToURL(ContratoImportacao.USUARIO_TURMA);
 
                 ControleSincronizacao controleUsuarioTurma = new ControleSincronizacao();
                 controleUsuarioTurma.SetContrato(contratoUsuarioTurma)
@@ -156,7 +156,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var alunoTurmas = reconstructAlunoTurma().DistinctBy(i => new { i.idIntegracaoTurma, i.idIntegracaoAluno }).ToList();
             if (alunoTurmas.Any())
             {
-                String contratoAlunoTurma = contratoToURL(ContratoImportacao.AlunoTurma);
+                String contratoAlunoTurma = contratoToURL(ContratoImportacao.ALUNO_TURMA);
 
                 ControleSincronizacao controleAlunoTurma = new ControleSincronizacao();
                 controleAlunoTurma.SetContrato(contratoAlunoTurma)
@@ -240,7 +240,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             // This assumes the grid is bound to a DataTable. Any other data source gives null, and
             // the foreach below throws.
             DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;                                                 //Obtem o datatable do grid que serve de datasource
-            List<RelationItem> v_GridPropertiesAssociation = getRelacoes(x => x.Contrato == ContratoImportacao.Turma);              //Obtem itens do list view lvColumns
+            List<RelationItem> v_GridPropertiesAssociation = getRelacoes(x => x.Contrato == ContratoImportacao.TURMA);              //Obtem itens do list view lvColumns
 
             List<TurmaImplantacaoApiViewModel> r = new List<TurmaImplantacaoApiViewModel>();
             if (v_GridPropertiesAssociation.Count > 0)
@@ -392,10 +392,10 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 // Picks the class key for the link. It is either the integration id or, when that
                 // is not mapped, the apelido, as decided by escolherCampo.
-                string v_ClassCustomId = escolherCampo(m_LvColumns.Items.Cast<RelationItem>().ToList(), "Id Integração", "Apelido *", ContratoImportacao.Turma);
+                string v_ClassCustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.TURMA, "Id Integração", "Apelido *");
                 // Picks the user key from the dialog's own mappings, in this order of preference:
                 // integration id, then e-mail, then phone.
-                string v_UserFormCustomId = ChooseField(v_FrmUserAssociation.UserAssociation, ContratoImportacao.Aluno, new[] { "Id Integração", "E-mail", "Celular" });
+                string v_UserFormCustomId = ChooseField(v_FrmUserAssociation.UserAssociation, ContratoImportacao.USUARIO, new[] { "Id Integração", "E-mail", "Celular" });
 
                 // Assumes an E-mail mapping exists. If it does not, Find returns null and this
                 // line throws.
@@ -404,7 +404,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 // The user mappings are copied into the main list only if the chosen e-mail column
                 // is not already listed. This keeps an earlier user mapping from being duplicated.
                 if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.SubItems[0].Text == v_UserEmail))                                                        //verifica para cada item na listview de colunas se o email é o escolhido
-                    foreach (RelationItem v_Item in v_FrmUserAssociation.UserAssociation.Where(i => i.Contrato == ContratoImportacao.Usuario))           //para cada item na listview da associação
+                    foreach (RelationItem v_Item in v_FrmUserAssociation.UserAssociation.Where(i => i.Contrato == ContratoImportacao.USUARIO))           //para cada item na listview da associação
                     {
                         // A group must belong to the ListView before its items can show under it,
                         // so the group is added before the item.
@@ -414,7 +414,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     }
 
                 //adiciona as propriedades do contrato usuário x turma a listview
-                foreach (RelationItem v_Item in v_FrmUserAssociation.UserAssociation.Where(i => i.Contrato == ContratoImportacao.UsuarioTurma))           //para cada item na listview da associação
+                foreach (RelationItem v_Item in v_FrmUserAssociation.UserAssociation.Where(i => i.Contrato == ContratoImportacao.USUARIO_TURMA))           //para cada item na listview da associação
                 {
                     // Same group rule for the user-class link items.
                     if (!m_LvColumns.Groups.Contains(v_Item.Group))                                                                                     //Se não existe o grupo na listview de colunas
@@ -423,13 +423,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
 
                 //obtem grupo dos itens adicionados
-                var v_Group = v_FrmUserAssociation.UserAssociation.Find(i => i.Contrato == ContratoImportacao.UsuarioTurma).Group;
+                var v_Group = v_FrmUserAssociation.UserAssociation.Find(i => i.Contrato == ContratoImportacao.USUARIO_TURMA).Group;
 
                 //adiciona colunas para importação da turma e do usuário no contrato de associação usuário x turma
-                addColumn(v_ClassCustomId, "idIntegracaoTurma", v_Group, ContratoImportacao.UsuarioTurma, "Usuário x Turma", hasCreateClass: true);
+                addColumn(v_ClassCustomId, "idIntegracaoTurma", v_Group, ContratoImportacao.USUARIO_TURMA, "Usuário x Turma", hasCreateClass: true);
                 // Both link columns share the group of the UsuarioTurma items. If no UsuarioTurma
                 // item exists, the Find above returns null, and reading Group throws.
-                addColumn(v_UserFormCustomId, "idIntegracaoUsuario", v_Group, ContratoImportacao.UsuarioTurma, "Usuário x Turma", hasCreateClass: true);
+                addColumn(v_UserFormCustomId, "idIntegracaoUsuario", v_Group, ContratoImportacao.USUARIO_TURMA, "Usuário x Turma", hasCreateClass: true);
 
                 // Two sizing passes. The first fits the columns to their content, and the second
                 // widens any column whose header is longer.
@@ -455,11 +455,11 @@ namespace Zentedor.Implantacao.Forms.Importacao
             if (v_FrmStudentAssociation.StudentsAssociation.Count > 0)
             {
                 //Escolhe campos que serão utilizados de acordo com o de/para realizado
-                string v_ClassCustomId = escolherCampo(m_LvColumns.Items.Cast<RelationItem>().ToList(), "Id Integração", "Apelido *", ContratoImportacao.Turma);
+                string v_ClassCustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.TURMA, "Id Integração", "Apelido *");
                 // The student key is the integration id or, when that is not mapped, the RA.
                 // Because the choice is made from the main list before the dialog's student items
                 // are merged, a student mapped only in the dialog does not count here.
-                string v_StudentRACustomId = escolherCampo(m_LvColumns.Items.Cast<RelationItem>().ToList(), "Id Integração", "Registro Acadêmico *", ContratoImportacao.Aluno);
+                string v_StudentRACustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.ALUNO, "Id Integração", "Registro Acadêmico *");
 
                 //obtém RA escolhido
                 string v_StudentRA = v_FrmStudentAssociation.StudentsAssociation.Find(i_Item => i_Item.SubItems[1].Text == "Registro Acadêmico *").SubItems[0].Text;
@@ -468,7 +468,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.SubItems[0].Text == v_StudentRA))
                 {
                     //Para cada item na listview da associação
-                    foreach (RelationItem v_Item in v_FrmStudentAssociation.StudentsAssociation.Where(i => i.Contrato == ContratoImportacao.Aluno))
+                    foreach (RelationItem v_Item in v_FrmStudentAssociation.StudentsAssociation.Where(i => i.Contrato == ContratoImportacao.ALUNO))
                     {
                         //Se não conter o grupo na listview de colunas
                         if (!m_LvColumns.Groups.Contains(v_Item.Group))
@@ -482,7 +482,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
 
                 //adiciona as propriedades do contrato aluno x turma a listview
-                foreach (RelationItem v_Item in v_FrmStudentAssociation.StudentsAssociation.Where(i => i.Contrato == ContratoImportacao.AlunoTurma))
+                foreach (RelationItem v_Item in v_FrmStudentAssociation.StudentsAssociation.Where(i => i.Contrato == ContratoImportacao.ALUNO_TURMA))
                 {
                     //Se não conter o grupo na listview de colunas
                     if (!m_LvColumns.Groups.Contains(v_Item.Group))
@@ -495,13 +495,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
 
                 //obtem grupo dos itens adicionados
-                var v_Group = v_FrmStudentAssociation.StudentsAssociation.Find(i => i.Contrato == ContratoImportacao.AlunoTurma).Group;
+                var v_Group = v_FrmStudentAssociation.StudentsAssociation.Find(i => i.Contrato == ContratoImportacao.ALUNO_TURMA).Group;
 
                 //adiciona colunas para importação da turma e do aluno no contrato de associação aluno x turma
-                addColumn(v_ClassCustomId, "idIntegracaoTurma", v_Group, ContratoImportacao.AlunoTurma, "Aluno x Turma", hasCreateClass: true);
+                addColumn(v_ClassCustomId, "idIntegracaoTurma", v_Group, ContratoImportacao.ALUNO_TURMA, "Aluno x Turma", hasCreateClass: true);
                 // These share the AlunoTurma group. With no AlunoTurma item, reading the group
                 // above throws.
-                addColumn(v_StudentRACustomId, "idIntegracaoAluno", v_Group, ContratoImportacao.AlunoTurma, "Aluno x Turma", hasCreateClass: true);
+                addColumn(v_StudentRACustomId, "idIntegracaoAluno", v_Group, ContratoImportacao.ALUNO_TURMA, "Aluno x Turma", hasCreateClass: true);
 
                 // The same two sizing passes as for the user association.
                 m_LvColumns.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);                                                                  //Irá ajustar a largura da primeira coluna de acordo com o conteúdo

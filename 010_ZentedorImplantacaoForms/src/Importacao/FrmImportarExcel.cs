@@ -321,32 +321,35 @@ namespace Zentedor.Implantacao.Forms.Importacao
         {
             // Each contract shows its own mapping tab. Only some contracts refill their combos or
             // permissions when selected.
+            // An InitialContract that matches no entry leaves nothing selected.
+            if (m_CbxContractType.SelectedValue == null)
+                return;
             switch ((ContratoImportacao)m_CbxContractType.SelectedValue)
             {
-                case ContratoImportacao.CadastrarAluno:
+                case ContratoImportacao.ALUNO:
                     tabContratos.SelectTab(this.tabAluno);
                     this.onStudentContractSelected();
                     break;
-                case ContratoImportacao.CadastrarTurma:
+                case ContratoImportacao.TURMA:
                     tabContratos.SelectTab(this.tabTurma);
                     this.onClassContractSelected();
                     break;
-                case ContratoImportacao.CadastrarUsuario:
+                case ContratoImportacao.USUARIO:
                     tabContratos.SelectTab(this.tabUsuario);
                     this.onUserContractSelected();
                     break;
-                case ContratoImportacao.VincularAlunoTurma:
+                case ContratoImportacao.ALUNO_TURMA:
                     tabContratos.SelectTab(this.tabAlunoTurma);
                     break;
-                case ContratoImportacao.VincularUsuarioTurma:
+                case ContratoImportacao.USUARIO_TURMA:
                     tabContratos.SelectTab(this.tabUsuarioTurma);
                     this.fillUserClassPermissions();
                     break;
-                case ContratoImportacao.VincularUsuarioAluno:
+                case ContratoImportacao.USUARIO_ALUNO:
                     tabContratos.SelectTab(this.tabUsuarioAluno);
                     this.fillUserStudentPermissions();
                     break;
-                case ContratoImportacao.CadastrarMensagemSincrono:
+                case ContratoImportacao.MENSAGEM_SINCRONO:
                     tabContratos.SelectTab(this.tabMensagensSincrono);
                     break;
             }
@@ -534,7 +537,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
             // This runs only if the environment load succeeded. Otherwise just the section header
             // goes into the log, and the method returns 0 as if there were no duplicates.
-            if (g_AlunosAmbiente != null && g_AlunosAmbiente.Status == StatusRetornoApi.SUCESSO)
+            if (g_AlunosAmbiente != null && g_AlunosAmbiente.Status == Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
             {
                 var repMsg = string.Empty;
                 foreach (var aluno in g_AlunosAmbiente.Alunos)
@@ -572,7 +575,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 // If the environment load failed or is null, nothing is checked and 0 is returned.
                 // The caller cannot tell this apart from having no repeated nicknames.
-                if (g_TurmasAmbiente != null && g_TurmasAmbiente.Status == StatusRetornoApi.SUCESSO)
+                if (g_TurmasAmbiente != null && g_TurmasAmbiente.Status == Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
                 {
                     var repMsg = string.Empty;
                     foreach (var turma in g_TurmasAmbiente.Turmas)
@@ -610,7 +613,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
             if (alunosArquivo.Any())
             {
-                if (g_AlunosAmbiente != null && g_AlunosAmbiente.Status == StatusRetornoApi.SUCESSO)
+                if (g_AlunosAmbiente != null && g_AlunosAmbiente.Status == Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
                 {
                     var repMsg = string.Empty;
                     foreach (var aluno in g_AlunosAmbiente.Alunos)

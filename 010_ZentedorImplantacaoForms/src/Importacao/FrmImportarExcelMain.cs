@@ -90,7 +90,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var invalidRowCount = 0;
             var invalidTurmasCount = 0;
             var requiredRelations = getRelacoes(i => i.CampoExcel && i.Obrigatorio);
-            var columnRelations = getRelacoes(i => i.CampoExcel && i.Contrato == ContratoImportacao.sincronizarcomplementares);
+            var columnRelations = getRelacoes(i => i.CampoExcel && i.Contrato == ContratoImportacao.USUARIO);
 
             Dictionary<int, List<string>> invalidLogins = new Dictionary<int, List<string>>();
             if (columnRelations.Any())
@@ -335,7 +335,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
             foreach (MensagemImplantacaoRequisicaoApiViewModel mensagem in mensagens)
             {
-                string url = contratoToURL(ContratoImportacao.incluirmensagem);
+                string url = contratoToURL(ContratoImportacao.MENSAGEM_SINCRONO);
                 MensagemImplantacaoRespostaApiViewModel retorno = ApiUtils.SendPostJson<MensagemImplantacaoRespostaApiViewModel>(url, mensagem);
                 // A request failure and a partial delivery each count as one failed message, even
                 // if only some recipients had problems.

@@ -181,30 +181,32 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
         private void PreviewPhoto_MouseMove(object sender, MouseEventArgs e)
         {
-            if(_selectedPhoto != null && !_selectedPhoto.CropArea.IsEmpty && Cursor.Current == Cursors.Default)
+            // Without the left button the shape is worked out again on every move: Windows resets
+            // Cursor.Current to the control's cursor before each move, Mono keeps the last one set.
+            if(_selectedPhoto != null && !_selectedPhoto.CropArea.IsEmpty && (Cursor.Current == Cursors.Default || e.Button != MouseButtons.Left))
                 switch (_photoUtils.isInArea(_selectedPhoto.CropArea,e.Location))
                 {
-                    case StatusMouseRecorte.OutOfArea:
+                    case StatusMouseRecorte.FORA:
                         Cursor.Current = Cursors.Default;
                         break;
 
-                    case StatusMouseRecorte.InArea:
+                    case StatusMouseRecorte.TRANSLADAR:
                         Cursor.Current = Cursors.SizeAll;
                         break;
 
-                    case StatusMouseRecorte.AreaSE:
+                    case StatusMouseRecorte.REDIMENSIONAR_SE:
                         Cursor.Current = Cursors.PanSE;
                         break;
 
-                    case StatusMouseRecorte.AreaSW:
+                    case StatusMouseRecorte.REDIMENSIONAR_SW:
                         Cursor.Current = Cursors.PanSW;
                         break;
 
-                    case StatusMouseRecorte.AreaNE:
+                    case StatusMouseRecorte.REDIMENSIONAR_NE:
                         Cursor.Current = Cursors.PanNE;
                         break;
 
-                    case StatusMouseRecorte.AreaNW:
+                    case StatusMouseRecorte.REDIMENSIONAR_NW:
                         Cursor.Current = Cursors.PanNW;
                         break;
                 }
@@ -489,6 +491,17 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     _selectedDirectory = fbd.Folder;
                 }
             }
+            loadDirectory(_selectedDirectory, control);
+        }
+
+        /// <summary>
+        /// Lists the photos of the folder and its subfolders, as the folder button does once a folder
+        /// is chosen. Call it off the UI thread (the form's handle must exist): every control access
+        /// goes through Invoke. control, when given, shows the progress.
+        /// </summary>
+        public void loadDirectory(string directory, Label control)
+        {
+            _selectedDirectory = directory;
             if (!string.IsNullOrEmpty(_selectedDirectory))
             {
                 this.Invoke(new MethodInvoker(() => { ListPhotos.Items.Clear(); }));
@@ -519,7 +532,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
 
                 bool ocorreramErros = false;
-                string pastaErro = _selectedDirectory + "\\Erro_img";
+                string pastaErro = Path.Combine(_selectedDirectory, "Erro_img");
                 // Up to 30 files are resized at once. photos is shared between threads and is only
                 // added to under its lock.
                 ParallelOptions po = new ParallelOptions { MaxDegreeOfParallelism = 30 };
@@ -544,7 +557,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     {
                         // Written from several threads, but only ever set to true.
                         ocorreramErros = true;
-                        var ArquivoErro = pastaErro + "\\" + Path.GetFileName(file);
+                        var ArquivoErro = Path.Combine(pastaErro, Path.GetFileName(file));
                         if (!File.Exists(pastaErro))
                             Directory.CreateDirectory(pastaErro);
 
@@ -695,9 +708,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
                 try
                 {
-                    // Endereco is concatenated directly with the relative path, so it must end
-                    // with a separator.
-                    string urlUpload = usuario.Endereco + "api/arquivo/upload";
+                    // Endereco may be stored with or without its trailing separator.
+                    string urlUpload = usuario.Endereco.TrimEnd('/') + "/api/arquivo/upload";
                     HttpWebResponse response = FormUpload.MultipartFormDataPost(urlUpload, usuario.Token, postData);
                     var responseStream = new StreamReader(response.GetResponseStream());
                     var responseJson = responseStream.ReadToEnd();
