@@ -15,7 +15,7 @@ namespace Zentedor.Implantacao.Tests
     /// Test helper for the windows: gives the process a display (a private Xvfb when DISPLAY is not
     /// set), runs every window test on one interface thread (as the program has one), and plays the
     /// user at the dialogs a test opens: each message box is recorded and answered with Resposta, each
-    /// file dialog is cancelled, and the windows of the types in Fechar are recorded (the text of their
+    /// file dialog (Mono shows the save dialog as a CommonDialog+DialogForm) is cancelled, and the windows of the types in Fechar are recorded (the text of their
     /// text boxes and labels) and closed.
     /// </summary>
     public static class Janelas
@@ -42,8 +42,10 @@ namespace Zentedor.Implantacao.Tests
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
             {
                 var display = ":" + (100 + Process.GetCurrentProcess().Id % 400);
-                var xvfb = Process.Start(new ProcessStartInfo("Xvfb", display + " -screen 0 1280x1024x24 -nolisten tcp") { UseShellExecute = false });
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { xvfb.Kill(); } catch (InvalidOperationException) { } };
+                // The server is stopped when the test run's process ends.
+                var vigia = string.Format("Xvfb {0} -screen 0 1280x1024x24 -nolisten tcp & x=$!; while kill -0 {1} 2>/dev/null; do sleep 1; done; kill $x",
+                    display, Process.GetCurrentProcess().Id);
+                Process.Start(new ProcessStartInfo("sh", "-c \"" + vigia + "\"") { UseShellExecute = false });
                 for (var i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + display.Substring(1)); i++)
                     Thread.Sleep(100);
                 Environment.SetEnvironmentVariable("DISPLAY", display);
@@ -98,7 +100,7 @@ namespace Zentedor.Implantacao.Tests
                     var tipo = form.GetType();
                     if (tipo.Name.Contains("MessageBox"))
                         Responder(form, (string)tipo.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), Resposta);
-                    else if (tipo.Name.Contains("FileDialog") || tipo.Name.Contains("FolderBrowser"))
+                    else if (tipo.Name.Contains("FileDialog") || tipo.Name.Contains("FolderBrowser") || tipo.Name == "DialogForm")
                         Responder(form, null, DialogResult.Cancel);
                     else if (Fechar.Contains(tipo))
                         Responder(form, string.Join(Environment.NewLine, Textos(form)), DialogResult.Cancel);

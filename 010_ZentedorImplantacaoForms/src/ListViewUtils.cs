@@ -76,12 +76,13 @@ namespace Zentedor.Implantacao.Forms
         {
             RelationItem r = new RelationItem(subItens);
             r.Obrigatorio = obrigatorio;
-            // With a spreadsheet set, CampoExcel is true only if it has a column named after
-            // subItens[0], and the campoExcel argument is ignored. Without one, the argument is
-            // used as given.
+            // With a spreadsheet set, CampoExcel is true only if it has a column named exactly
+            // after subItens[0] (Columns.Contains ignores case, so a choice such as "ALUNO" would
+            // read the column "Aluno") and campoExcel allows it: a constant (an enum choice, "Sim")
+            // is never a column. Without one, the argument is used as given.
             if (this.planilha != null)
             {
-                if (planilha.Columns.Contains(subItens[0]))
+                if (campoExcel && planilha.Columns.Contains(subItens[0]) && planilha.Columns[subItens[0]].ColumnName == subItens[0])
                 {
                     r.CampoExcel = true;
                 }

@@ -150,6 +150,14 @@ namespace Zentedor.Implantacao.Forms
         area.Y = 0;
       }
 
+      // Nor past the right or bottom edge: a crop taller than the photo (its top edge held at 0 by
+      // limitCropArea) or grown from a left or top corner is trimmed there the same way.
+      if (area.Right > photo.Width)
+        area.Width = photo.Width - area.X;
+
+      if (area.Bottom > photo.Height)
+        area.Height = photo.Height - area.Y;
+
       // Half the width gap: photo 300 and crop 200 give 50.
       int deltaOffset = Math.Abs(photo.Width - area.Width);
       if (area.IsEmpty)

@@ -48,7 +48,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
             v_Relacoes.addRelation(true, true, m_CbxGender.Text, "Sexo *", "Aluno");
             FrmClassAssociateUsers.addOptional(v_Relacoes, m_CbxIntegrationID, "Id Integração", "Aluno");
             v_Relacoes.addRelation(false, false, "Sim", "Ativo", "Aluno");
-            v_Relacoes.addRelation(true, true, m_CbxRemovalType.Text, "Tipo de Remoção *", "Aluno x Turma");
+            // An enum choice, not a column.
+            v_Relacoes.addRelation(true, false, m_CbxRemovalType.Text, "Tipo de Remoção *", "Aluno x Turma");
 
             if (!v_Relacoes.valida())
             {

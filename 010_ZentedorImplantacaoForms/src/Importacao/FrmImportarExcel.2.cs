@@ -204,6 +204,11 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 //Sincronize os dados
                 if (ControleSincronizacaoService.SincronizarDados(controles, status =>
                 {
+                    // The service keeps this callback for its later runs until another replaces
+                    // it: once this window is closed there is nothing to show (and no handle to
+                    // Invoke on).
+                    if (this.IsDisposed || !this.IsHandleCreated)
+                        return;
                     // The status callback is marshalled to the UI thread, because Processo runs
                     // off it and WinForms controls may only be touched from the thread that
                     // created them.
@@ -401,9 +406,10 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 // line throws.
                 string v_UserEmail = v_FrmUserAssociation.UserAssociation.Find(i_Item => i_Item.SubItems[1].Text == "E-mail").SubItems[0].Text;              //obtém e-mail escolhido
                 
-                // The user mappings are copied into the main list only if the chosen e-mail column
-                // is not already listed. This keeps an earlier user mapping from being duplicated.
-                if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.SubItems[0].Text == v_UserEmail))                                                        //verifica para cada item na listview de colunas se o email é o escolhido
+                // The user mappings are copied into the main list only if no user relation already
+                // uses the chosen e-mail column. This keeps an earlier user mapping from being
+                // duplicated (a link relation on that column is no user mapping).
+                if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.Contrato == ContratoImportacao.USUARIO && i.SubItems[0].Text == v_UserEmail))                                                        //verifica para cada item na listview de colunas se o email é o escolhido
                     foreach (RelationItem v_Item in v_FrmUserAssociation.UserAssociation.Where(i => i.Contrato == ContratoImportacao.USUARIO))           //para cada item na listview da associação
                     {
                         // A group must belong to the ListView before its items can show under it,
@@ -456,16 +462,12 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 //Escolhe campos que serão utilizados de acordo com o de/para realizado
                 string v_ClassCustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.TURMA, "Id Integração", "Apelido *");
-                // The student key is the integration id or, when that is not mapped, the RA.
-                // Because the choice is made from the main list before the dialog's student items
-                // are merged, a student mapped only in the dialog does not count here.
-                string v_StudentRACustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.ALUNO, "Id Integração", "Registro Acadêmico *");
-
                 //obtém RA escolhido
                 string v_StudentRA = v_FrmStudentAssociation.StudentsAssociation.Find(i_Item => i_Item.SubItems[1].Text == "Registro Acadêmico *").SubItems[0].Text;
 
                 //Verifica para cada item na listview de colunas se o RA é o escolhido
-                if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.SubItems[0].Text == v_StudentRA))
+                // (only student relations count: a link relation on that column is no student mapping)
+                if (!m_LvColumns.Items.Cast<RelationItem>().Any(i => i.Contrato == ContratoImportacao.ALUNO && i.SubItems[0].Text == v_StudentRA))
                 {
                     //Para cada item na listview da associação
                     foreach (RelationItem v_Item in v_FrmStudentAssociation.StudentsAssociation.Where(i => i.Contrato == ContratoImportacao.ALUNO))
@@ -493,6 +495,11 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     //adiciona o item a listview de colunas
                     m_LvColumns.Items.Add(v_Item);
                 }
+
+                // The student key is the integration id or, when that is not mapped, the RA. It is
+                // chosen once the dialog's student items are merged, so students mapped only in the
+                // dialog count too.
+                string v_StudentRACustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.ALUNO, "Id Integração", "Registro Acadêmico *");
 
                 //obtem grupo dos itens adicionados
                 var v_Group = v_FrmStudentAssociation.StudentsAssociation.Find(i => i.Contrato == ContratoImportacao.ALUNO_TURMA).Group;

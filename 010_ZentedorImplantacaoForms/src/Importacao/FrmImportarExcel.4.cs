@@ -371,8 +371,11 @@ namespace Zentedor.Implantacao.Forms.Importacao
             m_LvColumns.Groups.Clear();
             foreach (RelationItem v_Item in v_Relation.Relations)
             {
+                // A constant stays one; a column relation keeps its column only if this sheet has it
+                // (by its exact name: Columns.Contains ignores case).
                 if (v_Table != null)
-                    v_Item.CampoExcel = v_Table.Columns.Contains(v_Item.SubItems[0].Text);
+                    v_Item.CampoExcel = v_Item.CampoExcel && v_Table.Columns.Contains(v_Item.SubItems[0].Text)
+                        && v_Table.Columns[v_Item.SubItems[0].Text].ColumnName == v_Item.SubItems[0].Text;
                 v_Item.Group = groupOf(v_Item.SubItems[2].Text);
                 m_LvColumns.Items.Add(v_Item);
             }
@@ -410,10 +413,12 @@ namespace Zentedor.Implantacao.Forms.Importacao
             if (p_Field.Text == string.Empty && (p_OneOf || !v_Required))
                 return;
 
+            // The choices of the enum-valued combos are constants, never columns.
+            bool v_Column = !(p_Field is ComboBox) || enumOfCombobox((ComboBox)p_Field) == null;
             if (p_Delimiter == null)
-                p_Relacoes.addRelation(v_Required, true, p_Field.Text, p_Label.Text, p_Tab.Text);
+                p_Relacoes.addRelation(v_Required, v_Column, p_Field.Text, p_Label.Text, p_Tab.Text);
             else
-                p_Relacoes.addRelation(v_Required, true, p_Field.Text, p_Label.Text, p_Tab.Text, p_Delimiter);
+                p_Relacoes.addRelation(v_Required, v_Column, p_Field.Text, p_Label.Text, p_Tab.Text, p_Delimiter);
         }
 
         /// <summary>

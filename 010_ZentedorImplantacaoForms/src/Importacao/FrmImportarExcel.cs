@@ -282,7 +282,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 // The row number is 1-based and drawn in the row header. For example, RowIndex 0
                 // is shown as "1".
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+                // Under Mono the inherited row style has no font: the grid's own font stands in.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? this.m_ExcelGridView.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
             }
         }
 
@@ -368,8 +369,12 @@ namespace Zentedor.Implantacao.Forms.Importacao
             fillExcelGridView(m_ExcelRepresentation.Tables[0]);
             fillExcelSheetCombobox();
 
-            // Existing relations refer to the old column names, so they are dropped.
+            // Existing relations refer to the old column names, so they are dropped (with their
+            // groups), and Import waits for a new validation: MyListView's events never arrive
+            // under Mono.
             this.m_LvColumns.Items.Clear();
+            this.m_LvColumns.Groups.Clear();
+            changeImportControlsEnabled(false);
         }
 
         private void ChkShowIntegrationFields_CheckedChanged(object sender, EventArgs e)

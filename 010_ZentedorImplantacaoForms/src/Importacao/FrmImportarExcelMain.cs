@@ -93,14 +93,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var columnRelations = getRelacoes(i => i.CampoExcel && i.Contrato == ContratoImportacao.USUARIO);
 
             Dictionary<int, List<string>> invalidLogins = new Dictionary<int, List<string>>();
-            if (columnRelations.Any())
+            // Keyed on the "E-mail" relation when mapped, otherwise on "Celular"; users mapped with
+            // neither (login or integration id only) have no key, so the check is skipped.
+            var keyRelation = columnRelations.FirstOrDefault(i => i.SubItems[1].Text == "E-mail") ?? columnRelations.FirstOrDefault(i => i.SubItems[1].Text == "Celular");
+            if (keyRelation != null)
             {
                 g_SpreadsheetLog = g_SpreadsheetLog + "################################################ Validação de campos duplicados ################################################\r\n\r\n";
-                // Keyed on the "E-mail" relation when mapped; otherwise falls back to "Celular",
-                // and with neither mapped the FirstOrDefault result is dereferenced and throws
-                // NullReferenceException.
-                var emailRelation = columnRelations.FirstOrDefault(i => i.SubItems[1].Text == "E-mail");
-                string keyField = emailRelation != null ? emailRelation.SubItems[0].Text : columnRelations.FirstOrDefault(i => i.SubItems[1].Text == "Celular").SubItems[0].Text;
+                string keyField = keyRelation.SubItems[0].Text;
                 string loginField = columnRelations.FirstOrDefault(i => i.SubItems[1].Text == "Login")?.SubItems[0]?.Text;
                 var indexesFound = new HashSet<int>();
                 var repeatedIndexes = new HashSet<int>();
@@ -253,13 +252,15 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 m_ExcelGridView.Rows[item.Item2].Cells[item.Item1.SubItems[0].Text].Style.BackColor = System.Drawing.Color.Red;
             }
 
+            // The keys are 1-based only with the header row option (see above); without it they are
+            // the grid's own indices. The login column is highlighted only when a login field was
+            // mapped.
+            int keyOffset = m_ChkRowAsHeader.Checked ? 1 : 0;
             foreach (var item in invalidLogins)
             {
-                // Keys may be 1-based header-adjusted row numbers, hence the -1. The login column
-                // is highlighted only when a login field was mapped.
-                m_ExcelGridView.Rows[item.Key - 1].Cells[item.Value[0]].Style.BackColor = Color.Yellow;
+                m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[0]].Style.BackColor = Color.Yellow;
                 if(item.Value[1] != null)
-                    m_ExcelGridView.Rows[item.Key - 1].Cells[item.Value[1]].Style.BackColor = Color.Yellow;
+                    m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[1]].Style.BackColor = Color.Yellow;
             }
 
             g_SpreadsheetLog = g_SpreadsheetLog + invalidRowCount + " linhas inválidas;\r\n\r\n";

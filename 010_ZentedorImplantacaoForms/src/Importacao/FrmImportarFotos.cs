@@ -682,32 +682,33 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     // behind when uploads fail.
                     this.Invoke(new MethodInvoker(() => { statusLabel.Text = string.Format("Fazendo upload das fotos dos alunos ({0}/{1})...", uploadCount, photos.Count); }));
                 }
-                // FileShare.ReadWrite allows the read even while another handle has the file open
-                // for writing.
-                FileStream fileStream = new FileStream(photo.Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                byte[] data = new byte[fileStream.Length];
-
-                fileStream.Read(data, 0, data.Length);
-                fileStream.Close();
-
-                var postData = new Dictionary<string, object>();
-                postData.Add("file", new FormUpload.FileParameter(data, photo.Filename, FileUtils.getMimeFromFile(photo.Path)));
-                postData.Add("file_tipo", "IMAGEM");
-                postData.Add("file_w", photo.Width);
-                postData.Add("file_h", photo.Height);
-
-                if (!photo.CropArea.IsEmpty)
-                {
-                    postData.Add("file_x", photo.CropArea.X);
-                    postData.Add("file_y", photo.CropArea.Y);
-                    // The crop is sent as corner pairs. For example, (10,20,100,100) sends x=10,
-                    // y=20, x2=110, y2=120. No crop fields are sent for an empty area.
-                    postData.Add("file_x2", photo.CropArea.X + photo.CropArea.Width);
-                    postData.Add("file_y2", photo.CropArea.Y + photo.CropArea.Height);
-                }
-
                 try
                 {
+                    // A file gone or unreadable since it was listed is a failed upload like any other.
+                    // FileShare.ReadWrite allows the read even while another handle has the file open
+                    // for writing.
+                    FileStream fileStream = new FileStream(photo.Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    byte[] data = new byte[fileStream.Length];
+
+                    fileStream.Read(data, 0, data.Length);
+                    fileStream.Close();
+
+                    var postData = new Dictionary<string, object>();
+                    postData.Add("file", new FormUpload.FileParameter(data, photo.Filename, FileUtils.getMimeFromFile(photo.Path)));
+                    postData.Add("file_tipo", "IMAGEM");
+                    postData.Add("file_w", photo.Width);
+                    postData.Add("file_h", photo.Height);
+
+                    if (!photo.CropArea.IsEmpty)
+                    {
+                        postData.Add("file_x", photo.CropArea.X);
+                        postData.Add("file_y", photo.CropArea.Y);
+                        // The crop is sent as corner pairs. For example, (10,20,100,100) sends x=10,
+                        // y=20, x2=110, y2=120. No crop fields are sent for an empty area.
+                        postData.Add("file_x2", photo.CropArea.X + photo.CropArea.Width);
+                        postData.Add("file_y2", photo.CropArea.Y + photo.CropArea.Height);
+                    }
+
                     // Endereco may be stored with or without its trailing separator.
                     string urlUpload = usuario.Endereco.TrimEnd('/') + "/api/arquivo/upload";
                     HttpWebResponse response = FormUpload.MultipartFormDataPost(urlUpload, usuario.Token, postData);
@@ -716,6 +717,9 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     response.Close();
                     responseStream.Close();
                     var arquivoResposta = JsonConvert.DeserializeObject<ArquivoRespostaApiViewModel>(responseJson);
+                    // The platform refuses an upload with a non-zero Status and no file id.
+                    if (arquivoResposta == null || arquivoResposta.Status != 0 || string.IsNullOrEmpty(arquivoResposta.id))
+                        throw new InvalidOperationException(arquivoResposta == null ? responseJson : arquivoResposta.MensagemRetorno);
                     photo.FileId = arquivoResposta.id;
                     uploadCount++;
                 }
