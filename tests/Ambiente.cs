@@ -33,7 +33,9 @@ namespace Zentedor.Implantacao.Tests
 
         private static PlataformaServer Iniciar()
         {
-            ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "implantacao-testes.db");
+            File.Delete(arquivo);
+            ConnectionString = "Data Source=" + arquivo;
             Janelas.Iniciar();
             Zentedor.Implantacao.Forms.Program.Iniciar(ConnectionString);
 

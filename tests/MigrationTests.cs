@@ -12,7 +12,9 @@ namespace Zentedor.Implantacao.Tests
         [Fact]
         public void Migration1CreatesTheLocalTables()
         {
-            var connectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "migracao-testes.db");
+            File.Delete(arquivo);
+            var connectionString = "Data Source=" + arquivo;
             Runner.MigrateToLatest(connectionString);
             // A second run finds nothing left to apply.
             Runner.MigrateToLatest(connectionString);

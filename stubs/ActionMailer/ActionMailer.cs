@@ -78,17 +78,13 @@ namespace ActionMailer.Net.Standalone
 
         public readonly MailMessage Mail;
         public readonly Encoding MessageEncoding;
-        public readonly string ViewName;
-        public readonly string ViewPath;
 
         public RazorEmailResult(IMailInterceptor interceptor, IMailSender sender, MailMessage mail, string viewName, Encoding messageEncoding, string viewPath)
         {
             this.interceptor = interceptor;
             this.sender = sender;
             Mail = mail;
-            ViewName = viewName;
             MessageEncoding = messageEncoding;
-            ViewPath = viewPath;
         }
 
         public void Deliver()

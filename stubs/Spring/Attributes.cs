@@ -16,9 +16,6 @@ namespace Spring.Stereotype
 
     public class ServiceAttribute : ComponentAttribute
     {
-        public ServiceAttribute() { }
-
-        public ServiceAttribute(string name) : base(name) { }
     }
 
     public class RepositoryAttribute : ComponentAttribute
@@ -32,7 +29,7 @@ namespace Spring.Stereotype
 namespace Spring.Objects.Factory.Attributes
 {
     /// <summary>Constructor parameters and properties filled by type from the container.</summary>
-    [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Property)]
     public class AutowiredAttribute : Attribute { }
 }
 

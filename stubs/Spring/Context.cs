@@ -145,8 +145,6 @@ namespace Spring.Context.Support
             {
                 foreach (var property in type.GetProperties(flags | BindingFlags.DeclaredOnly).Where(p => p.GetCustomAttribute<AutowiredAttribute>() != null))
                     property.SetValue(instance, GetObject(property.PropertyType));
-                foreach (var field in type.GetFields(flags | BindingFlags.DeclaredOnly).Where(f => f.GetCustomAttribute<AutowiredAttribute>() != null))
-                    field.SetValue(instance, GetObject(field.FieldType));
             }
             var aware = instance as IApplicationContextAware;
             if (aware != null)

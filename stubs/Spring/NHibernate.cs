@@ -206,15 +206,12 @@ namespace Spring.Data.NHibernate.Support
         {
             SessionFactory = sessionFactory;
             EntityInterceptor = entityInterceptor;
-            SingleSession = singleSession;
             DefaultFlushMode = defaultFlushMode;
         }
 
         public ISessionFactory SessionFactory { get; }
 
         public IInterceptor EntityInterceptor { get; }
-
-        public bool SingleSession { get; }
 
         public FlushMode DefaultFlushMode { get; }
     }
