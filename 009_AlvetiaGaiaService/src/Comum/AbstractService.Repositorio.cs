@@ -190,20 +190,23 @@ namespace Alvetia.Gaia.Service.Comum
         [Transaction(TransactionPropagation.Required)]
         public void BatchInsert(IList<TEntity> entities, int batchSize)
         {
-            for (var i = 0; i < entities.Count; i++)
-            {
-                Insert(entities[i]);
-                if ((i + 1) % batchSize == 0)
-                    FlushAndClear();
-            }
+            Batch(entities, batchSize, Insert);
         }
 
+        /// <summary>
+        /// Updates through Update(TEntity), flushing and clearing the session after each batchSize entities.
+        /// </summary>
         [Transaction(TransactionPropagation.Required)]
         public void BatchUpdate(IList<TEntity> entities, int batchSize)
         {
+            Batch(entities, batchSize, Update);
+        }
+
+        private void Batch(IList<TEntity> entities, int batchSize, System.Action<TEntity> action)
+        {
             for (var i = 0; i < entities.Count; i++)
             {
-                Update(entities[i]);
+                action(entities[i]);
                 if ((i + 1) % batchSize == 0)
                     FlushAndClear();
             }

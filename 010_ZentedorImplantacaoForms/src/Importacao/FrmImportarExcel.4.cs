@@ -776,31 +776,25 @@ namespace Zentedor.Implantacao.Forms.Importacao
             return v_Values.Select(v => v.Trim()).Where(v => v != string.Empty).ToList();
         }
 
-        private List<AlunoImplantacaoApiViewModel> reconstructAluno()
+        /// <summary>
+        /// The items of one contract: each sheet row with its required cells filled gives what p_Build
+        /// makes of it; a row that fails is reported (processException) and left out.
+        /// </summary>
+        private List<T> reconstruct<T>(ContratoImportacao p_Contrato, Func<DataRow, List<RelationItem>, IEnumerable<T>> p_Build)
         {
             DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.ALUNO);
+            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == p_Contrato);
 
-            List<AlunoImplantacaoApiViewModel> r = new List<AlunoImplantacaoApiViewModel>();
+            List<T> r = new List<T>();
             if (v_Relations.Count > 0)
             {
+                List<RelationItem> v_Required = v_Relations.Where(i => i.Obrigatorio).ToList();
                 foreach (DataRow v_Row in v_DTable.Rows)
                 {
                     try
                     {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        AlunoImplantacaoApiViewModel v_Student = new AlunoImplantacaoApiViewModel();
-                        v_Student.registroAcademico = fieldValue(v_Row, v_Relations, "Registro Acadêmico *");
-                        v_Student.nome = fieldValue(v_Row, v_Relations, "Nome *");
-                        v_Student.dataNascimento = dateValue(v_Row, v_Relations, "Data de Nascimento") ?? default(DateTime);
-                        v_Student.sexo = fieldValue(v_Row, v_Relations, "Sexo *")[0];
-                        v_Student.apelido = fieldValue(v_Row, v_Relations, "Apelido");
-                        v_Student.idIntegracao = fieldValue(v_Row, v_Relations, "Id Integração");
-                        v_Student.tipoInativacao = fieldValue(v_Row, v_Relations, "Tipo Inativação");
-                        v_Student.ativo = fieldValue(v_Row, v_Relations, "Ativo") == "Sim";
-                        r.Add(v_Student);
+                        if (validRow(v_Required, v_Row))
+                            r.AddRange(p_Build(v_Row, v_Relations));
                     }
                     catch (Exception v_Ex)
                     {
@@ -809,168 +803,114 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
             }
             return r;
+        }
+
+        private List<AlunoImplantacaoApiViewModel> reconstructAluno()
+        {
+            return reconstruct(ContratoImportacao.ALUNO, (v_Row, v_Relations) => new[]
+            {
+                new AlunoImplantacaoApiViewModel
+                {
+                    registroAcademico = fieldValue(v_Row, v_Relations, "Registro Acadêmico *"),
+                    nome = fieldValue(v_Row, v_Relations, "Nome *"),
+                    dataNascimento = dateValue(v_Row, v_Relations, "Data de Nascimento") ?? default(DateTime),
+                    sexo = fieldValue(v_Row, v_Relations, "Sexo *")[0],
+                    apelido = fieldValue(v_Row, v_Relations, "Apelido"),
+                    idIntegracao = fieldValue(v_Row, v_Relations, "Id Integração"),
+                    tipoInativacao = fieldValue(v_Row, v_Relations, "Tipo Inativação"),
+                    ativo = fieldValue(v_Row, v_Relations, "Ativo") == "Sim"
+                }
+            });
         }
 
         private List<UsuarioImplantacaoApiViewModel> reconstructUsuario()
         {
-            DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.USUARIO);
-
-            List<UsuarioImplantacaoApiViewModel> r = new List<UsuarioImplantacaoApiViewModel>();
-            if (v_Relations.Count > 0)
+            return reconstruct(ContratoImportacao.USUARIO, (v_Row, v_Relations) =>
             {
-                foreach (DataRow v_Row in v_DTable.Rows)
-                {
-                    try
-                    {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        UsuarioImplantacaoApiViewModel v_User = new UsuarioImplantacaoApiViewModel();
-                        v_User.nome = fieldValue(v_Row, v_Relations, "Nome *");
-                        v_User.email = fieldValue(v_Row, v_Relations, "E-mail");
-                        v_User.login = fieldValue(v_Row, v_Relations, "Login");
-                        // Either the profile id or the profile names are mapped.
-                        string v_ProfileId = fieldValue(v_Row, v_Relations, "Id Perfil *");
-                        if (v_ProfileId != null)
-                            v_User.idPerfil = Convert.ToInt32(v_ProfileId);
-                        else
-                            v_User.nomesPerfis = fieldValue(v_Row, v_Relations, "Nomes Perfil *");
-                        v_User.telefoneFixo = fieldValue(v_Row, v_Relations, "Telefone Fixo");
-                        v_User.celular = fieldValue(v_Row, v_Relations, "Celular");
-                        v_User.idIntegracao = fieldValue(v_Row, v_Relations, "Id Integração");
-                        v_User.observacao = fieldValue(v_Row, v_Relations, "Observação");
-                        v_User.senhaPadrao = fieldValue(v_Row, v_Relations, "Senha padrão");
-                        v_User.ativo = fieldValue(v_Row, v_Relations, "Ativo") == "Sim";
-                        v_User.isAutenticacaoInterna = fieldValue(v_Row, v_Relations, "Autenticação Interna") == "Sim";
-                        r.Add(v_User);
-                    }
-                    catch (Exception v_Ex)
-                    {
-                        this.processException(v_Ex);
-                    }
-                }
-            }
-            return r;
+                UsuarioImplantacaoApiViewModel v_User = new UsuarioImplantacaoApiViewModel();
+                v_User.nome = fieldValue(v_Row, v_Relations, "Nome *");
+                v_User.email = fieldValue(v_Row, v_Relations, "E-mail");
+                v_User.login = fieldValue(v_Row, v_Relations, "Login");
+                // Either the profile id or the profile names are mapped.
+                string v_ProfileId = fieldValue(v_Row, v_Relations, "Id Perfil *");
+                if (v_ProfileId != null)
+                    v_User.idPerfil = Convert.ToInt32(v_ProfileId);
+                else
+                    v_User.nomesPerfis = fieldValue(v_Row, v_Relations, "Nomes Perfil *");
+                v_User.telefoneFixo = fieldValue(v_Row, v_Relations, "Telefone Fixo");
+                v_User.celular = fieldValue(v_Row, v_Relations, "Celular");
+                v_User.idIntegracao = fieldValue(v_Row, v_Relations, "Id Integração");
+                v_User.observacao = fieldValue(v_Row, v_Relations, "Observação");
+                v_User.senhaPadrao = fieldValue(v_Row, v_Relations, "Senha padrão");
+                v_User.ativo = fieldValue(v_Row, v_Relations, "Ativo") == "Sim";
+                v_User.isAutenticacaoInterna = fieldValue(v_Row, v_Relations, "Autenticação Interna") == "Sim";
+                return new[] { v_User };
+            });
         }
 
+        /// <summary>
+        /// One link per student listed in the cell.
+        /// </summary>
         private List<UsuarioAlunoImplantacaoApiViewModel> reconstructUsuarioAluno()
         {
-            DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.USUARIO_ALUNO);
-
-            List<UsuarioAlunoImplantacaoApiViewModel> r = new List<UsuarioAlunoImplantacaoApiViewModel>();
-            if (v_Relations.Count > 0)
+            return reconstruct(ContratoImportacao.USUARIO_ALUNO, (v_Row, v_Relations) =>
             {
-                foreach (DataRow v_Row in v_DTable.Rows)
-                {
-                    try
+                string v_User = fieldValue(v_Row, v_Relations, "idIntegracaoUsuario", "E-mail usuário *", "Id Integração usuário *");
+                string v_Phone = fieldValue(v_Row, v_Relations, "Telefone usuário *");
+                string v_Type = fieldValue(v_Row, v_Relations, "Tipo de Usuário *");
+                string v_Permissions = fieldValue(v_Row, v_Relations, "Permissões");
+                return fieldValues(v_Row, v_Relations, "idIntegracaoAluno", "Registro Acadêmico *", "Id Integração aluno *")
+                    .Select(v_Student => new UsuarioAlunoImplantacaoApiViewModel
                     {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        string v_User = fieldValue(v_Row, v_Relations, "idIntegracaoUsuario", "E-mail usuário *", "Id Integração usuário *");
-                        string v_Phone = fieldValue(v_Row, v_Relations, "Telefone usuário *");
-                        string v_Type = fieldValue(v_Row, v_Relations, "Tipo de Usuário *");
-                        string v_Permissions = fieldValue(v_Row, v_Relations, "Permissões");
-
-                        // One link per student listed in the cell.
-                        foreach (string v_Student in fieldValues(v_Row, v_Relations, "idIntegracaoAluno", "Registro Acadêmico *", "Id Integração aluno *"))
-                        {
-                            UsuarioAlunoImplantacaoApiViewModel v_Link = new UsuarioAlunoImplantacaoApiViewModel();
-                            v_Link.idIntegracaoUsuario = v_User;
-                            v_Link.telefoneUsuario = v_Phone;
-                            v_Link.idIntegracaoAluno = v_Student;
-                            v_Link.tipo = string.IsNullOrEmpty(v_Type) ? default(char) : v_Type[0];
-                            v_Link.permissoes = v_Permissions;
-                            r.Add(v_Link);
-                        }
-                    }
-                    catch (Exception v_Ex)
-                    {
-                        this.processException(v_Ex);
-                    }
-                }
-            }
-            return r;
+                        idIntegracaoUsuario = v_User,
+                        telefoneUsuario = v_Phone,
+                        idIntegracaoAluno = v_Student,
+                        tipo = string.IsNullOrEmpty(v_Type) ? default(char) : v_Type[0],
+                        permissoes = v_Permissions
+                    });
+            });
         }
 
+        /// <summary>
+        /// One link per class listed in the cell.
+        /// </summary>
         private List<UsuarioTurmaImplantacaoApiViewModel> reconstructUsuarioTurma()
         {
-            DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.USUARIO_TURMA);
-
-            List<UsuarioTurmaImplantacaoApiViewModel> r = new List<UsuarioTurmaImplantacaoApiViewModel>();
-            if (v_Relations.Count > 0)
+            return reconstruct(ContratoImportacao.USUARIO_TURMA, (v_Row, v_Relations) =>
             {
-                foreach (DataRow v_Row in v_DTable.Rows)
-                {
-                    try
+                string v_User = fieldValue(v_Row, v_Relations, "idIntegracaoUsuario", "E-mail usuário *", "Id Integração usuário *");
+                string v_Phone = fieldValue(v_Row, v_Relations, "Telefone usuário *");
+                string v_Functions = fieldValue(v_Row, v_Relations, "Função *");
+                string v_Permissions = fieldValue(v_Row, v_Relations, "Permissões");
+                return fieldValues(v_Row, v_Relations, "idIntegracaoTurma")
+                    .Select(v_Class => new UsuarioTurmaImplantacaoApiViewModel
                     {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        string v_User = fieldValue(v_Row, v_Relations, "idIntegracaoUsuario", "E-mail usuário *", "Id Integração usuário *");
-                        string v_Phone = fieldValue(v_Row, v_Relations, "Telefone usuário *");
-                        string v_Functions = fieldValue(v_Row, v_Relations, "Função *");
-                        string v_Permissions = fieldValue(v_Row, v_Relations, "Permissões");
-
-                        // One link per class listed in the cell.
-                        foreach (string v_Class in fieldValues(v_Row, v_Relations, "idIntegracaoTurma"))
-                        {
-                            UsuarioTurmaImplantacaoApiViewModel v_Link = new UsuarioTurmaImplantacaoApiViewModel();
-                            v_Link.idIntegracaoTurma = v_Class;
-                            v_Link.idIntegracaoUsuario = v_User;
-                            v_Link.telefoneUsuario = v_Phone;
-                            v_Link.nomesFuncoes = v_Functions;
-                            v_Link.permissoes = v_Permissions;
-                            r.Add(v_Link);
-                        }
-                    }
-                    catch (Exception v_Ex)
-                    {
-                        this.processException(v_Ex);
-                    }
-                }
-            }
-            return r;
+                        idIntegracaoTurma = v_Class,
+                        idIntegracaoUsuario = v_User,
+                        telefoneUsuario = v_Phone,
+                        nomesFuncoes = v_Functions,
+                        permissoes = v_Permissions
+                    });
+            });
         }
 
+        /// <summary>
+        /// One link per class listed in the cell.
+        /// </summary>
         private List<AlunoTurmaImplantacaoApiViewModel> reconstructAlunoTurma()
         {
-            DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.ALUNO_TURMA);
-
-            List<AlunoTurmaImplantacaoApiViewModel> r = new List<AlunoTurmaImplantacaoApiViewModel>();
-            if (v_Relations.Count > 0)
+            return reconstruct(ContratoImportacao.ALUNO_TURMA, (v_Row, v_Relations) =>
             {
-                foreach (DataRow v_Row in v_DTable.Rows)
-                {
-                    try
+                string v_Student = fieldValue(v_Row, v_Relations, "idIntegracaoAluno", "Registro Acadêmico *", "Id Integração aluno *");
+                string v_Removal = fieldValue(v_Row, v_Relations, "Tipo de Remoção *");
+                return fieldValues(v_Row, v_Relations, "idIntegracaoTurma")
+                    .Select(v_Class => new AlunoTurmaImplantacaoApiViewModel
                     {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        string v_Student = fieldValue(v_Row, v_Relations, "idIntegracaoAluno", "Registro Acadêmico *", "Id Integração aluno *");
-                        string v_Removal = fieldValue(v_Row, v_Relations, "Tipo de Remoção *");
-
-                        // One link per class listed in the cell.
-                        foreach (string v_Class in fieldValues(v_Row, v_Relations, "idIntegracaoTurma"))
-                        {
-                            AlunoTurmaImplantacaoApiViewModel v_Link = new AlunoTurmaImplantacaoApiViewModel();
-                            v_Link.idIntegracaoTurma = v_Class;
-                            v_Link.idIntegracaoAluno = v_Student;
-                            v_Link.tipoRemocaoAlunos = v_Removal;
-                            r.Add(v_Link);
-                        }
-                    }
-                    catch (Exception v_Ex)
-                    {
-                        this.processException(v_Ex);
-                    }
-                }
-            }
-            return r;
+                        idIntegracaoTurma = v_Class,
+                        idIntegracaoAluno = v_Student,
+                        tipoRemocaoAlunos = v_Removal
+                    });
+            });
         }
 
         /// <summary>
@@ -979,53 +919,35 @@ namespace Zentedor.Implantacao.Forms.Importacao
         /// </summary>
         private List<MensagemImplantacaoRequisicaoApiViewModel> reconstructMensagem()
         {
-            DataTable v_DTable = this.m_ExcelGridView.DataSource as DataTable;
-            List<RelationItem> v_Relations = getRelacoes(x => x.Contrato == ContratoImportacao.MENSAGEM_SINCRONO);
-
-            List<MensagemImplantacaoRequisicaoApiViewModel> r = new List<MensagemImplantacaoRequisicaoApiViewModel>();
-            if (v_Relations.Count > 0)
+            return reconstruct(ContratoImportacao.MENSAGEM_SINCRONO, (v_Row, v_Relations) =>
             {
-                foreach (DataRow v_Row in v_DTable.Rows)
+                MensagemImplantacaoRequisicaoApiViewModel v_Message = new MensagemImplantacaoRequisicaoApiViewModel();
+                v_Message.tipoMensagem = fieldValue(v_Row, v_Relations, "Tipo Mensagem *");
+                v_Message.sumario = fieldValue(v_Row, v_Relations, "Título *");
+                v_Message.corpo = fieldValue(v_Row, v_Relations, "Corpo *");
+                if (g_MessageTemplateRelations != null && v_Message.corpo != null)
                 {
-                    try
-                    {
-                        if (!validRow(v_Relations.Where(i => i.Obrigatorio).ToList(), v_Row))
-                            continue;
-
-                        MensagemImplantacaoRequisicaoApiViewModel v_Message = new MensagemImplantacaoRequisicaoApiViewModel();
-                        v_Message.tipoMensagem = fieldValue(v_Row, v_Relations, "Tipo Mensagem *");
-                        v_Message.sumario = fieldValue(v_Row, v_Relations, "Título *");
-                        v_Message.corpo = fieldValue(v_Row, v_Relations, "Corpo *");
-                        if (g_MessageTemplateRelations != null && v_Message.corpo != null)
-                        {
-                            foreach (KeyValuePair<string, string> v_Placeholder in g_MessageTemplateRelations.Relations)
-                                v_Message.corpo = v_Message.corpo.Replace(v_Placeholder.Key, v_Row[v_Placeholder.Value].ToString().Trim());
-                        }
-                        v_Message.tipoResposta = fieldValue(v_Row, v_Relations, "Tipo Resposta *");
-                        string v_Days = fieldValue(v_Row, v_Relations, "Dias Aguardando Resposta");
-                        if (!string.IsNullOrEmpty(v_Days))
-                            v_Message.diasEsperandoResposta = Convert.ToInt32(v_Days);
-                        v_Message.agendamento = dateValue(v_Row, v_Relations, "Agendamento");
-                        v_Message.link = fieldValue(v_Row, v_Relations, "Link");
-                        v_Message.segmentoTipoDestinatario = fieldValue(v_Row, v_Relations, "Segmento Tipo Destinatário *");
-                        v_Message.destinatarios = new List<Destinatario>
-                        {
-                            new Destinatario
-                            {
-                                identificador = fieldValue(v_Row, v_Relations, "Id Destinatário *"),
-                                nome = fieldValue(v_Row, v_Relations, "Nome Destinatário *"),
-                                tipoDestinatario = fieldValue(v_Row, v_Relations, "Tipo Destinatário *")
-                            }
-                        };
-                        r.Add(v_Message);
-                    }
-                    catch (Exception v_Ex)
-                    {
-                        this.processException(v_Ex);
-                    }
+                    foreach (KeyValuePair<string, string> v_Placeholder in g_MessageTemplateRelations.Relations)
+                        v_Message.corpo = v_Message.corpo.Replace(v_Placeholder.Key, v_Row[v_Placeholder.Value].ToString().Trim());
                 }
-            }
-            return r;
+                v_Message.tipoResposta = fieldValue(v_Row, v_Relations, "Tipo Resposta *");
+                string v_Days = fieldValue(v_Row, v_Relations, "Dias Aguardando Resposta");
+                if (!string.IsNullOrEmpty(v_Days))
+                    v_Message.diasEsperandoResposta = Convert.ToInt32(v_Days);
+                v_Message.agendamento = dateValue(v_Row, v_Relations, "Agendamento");
+                v_Message.link = fieldValue(v_Row, v_Relations, "Link");
+                v_Message.segmentoTipoDestinatario = fieldValue(v_Row, v_Relations, "Segmento Tipo Destinatário *");
+                v_Message.destinatarios = new List<Destinatario>
+                {
+                    new Destinatario
+                    {
+                        identificador = fieldValue(v_Row, v_Relations, "Id Destinatário *"),
+                        nome = fieldValue(v_Row, v_Relations, "Nome Destinatário *"),
+                        tipoDestinatario = fieldValue(v_Row, v_Relations, "Tipo Destinatário *")
+                    }
+                };
+                return new[] { v_Message };
+            });
         }
 
         #endregion
