@@ -149,16 +149,26 @@ namespace Zentedor.Implantacao.Tests
             var dados = new List<object> { new AlunoImplantacaoApiViewModel { registroAcademico = "RA2", nome = "Rui" } };
             var usuarios = ObjectFactory.GetObject<IUsuarioIntegracaoService>();
 
+            // Rows the platform rejects: one attempt, and the run keeps each of the platform's row errors.
+            var linhas = new List<object> { new AlunoImplantacaoApiViewModel { nome = "Eva" }, new AlunoImplantacaoApiViewModel { registroAcademico = "RA3" } };
+            Assert.True(servico.SincronizarDados(Controle("Alunos", "Aluno", linhas)));
+            var rejeitado = Historicos().Single();
+            Assert.Equal(ResultadoHistoricoSincronizacao.NAO_OK, rejeitado.Resultado);
+            Assert.Equal(1, rejeitado.Tentativas);
+            Assert.Equal("2 registro(s) recebido(s), 2 com erro.", rejeitado.Log);
+            var erros = ObjectFactory.GetObjectSingleType<IHistoricoSincronizacaoRepository>().FindAllErros(rejeitado).Select(e => e.Valor);
+            Assert.Equal(new[] { "Linha 1: campo obrigatório 'registroAcademico' não informado.", "Linha 2: campo obrigatório 'nome' não informado." }, erros);
+
             usuarios.CriarNovo(new LoginRespostaViewModel { Login = "x", Nome = "X", Endereco = plataforma.BaseAddress, Token = "invalido" });
             Assert.False(servico.SincronizarDados(Controle("Alunos", "Aluno", dados)));
-            var recusado = Historicos().Single();
+            var recusado = Historicos().Single(h => h.Id != rejeitado.Id);
             Assert.Equal(ResultadoHistoricoSincronizacao.NAO_OK, recusado.Resultado);
             Assert.Equal(2, recusado.Tentativas);
             Assert.Equal("Token inválido.", recusado.Log);
 
             usuarios.CriarNovo(new LoginRespostaViewModel { Login = "x", Nome = "X", Endereco = "http://127.0.0.1:" + Ambiente.PortaLivre() + "/", Token = "t" });
             Assert.False(servico.SincronizarDados(Controle("Alunos", "Aluno", dados)));
-            var semConexao = Historicos().Single(h => h.Id != recusado.Id);
+            var semConexao = Historicos().Single(h => h.Id != rejeitado.Id && h.Id != recusado.Id);
             Assert.Equal(ResultadoHistoricoSincronizacao.NAO_OK, semConexao.Resultado);
             Assert.Equal(2, semConexao.Tentativas);
 

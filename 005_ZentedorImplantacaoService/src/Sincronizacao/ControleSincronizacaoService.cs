@@ -186,7 +186,7 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
                         }
                         else if (ResultadoHistoricoSincronizacao.NAO_OK.Equals(resp.Resultado))
                         {
-                            historico.ComErro().ConfirmarEnvio().SetLog(resp.Log);
+                            historico.ComErro().ConfirmarEnvio().SetLog(resp.Log).SetErros(resp.Erros);
                         }
 
                         break;                                                
