@@ -77,6 +77,25 @@ namespace PagedList
         }
     }
 
+    /// <summary>Items already cut to one page, with the figures of the page they came from.</summary>
+    public class StaticPagedList<T> : BasePagedList<T>
+    {
+        public StaticPagedList(IEnumerable<T> subset, IPagedList metaData)
+        {
+            TotalItemCount = metaData.TotalItemCount;
+            PageSize = metaData.PageSize;
+            PageNumber = metaData.PageNumber;
+            PageCount = metaData.PageCount;
+            HasPreviousPage = metaData.HasPreviousPage;
+            HasNextPage = metaData.HasNextPage;
+            IsFirstPage = metaData.IsFirstPage;
+            IsLastPage = metaData.IsLastPage;
+            FirstItemOnPage = metaData.FirstItemOnPage;
+            LastItemOnPage = metaData.LastItemOnPage;
+            Subset.AddRange(subset);
+        }
+    }
+
     public static class PagedListExtensions
     {
         public static IPagedList<T> ToPagedList<T>(this IQueryable<T> superset, int pageNumber, int pageSize)

@@ -165,7 +165,7 @@ namespace Alvetia.Gaia.Service.Acesso
                 Texto = ParametroService.TemplateUsuarioEmailRecuperacaoSenha
             });
 
-            Update(usuario);
+            base.Update(usuario);
         }
 
         /// <summary>
@@ -596,7 +596,7 @@ namespace Alvetia.Gaia.Service.Acesso
             var erros = new LinkedList<string>();
             var usuario = FindAll<Usuario>().Where(u => u.Id == id).FirstOrDefault();
 
-            if (this.LoginExists(usuario.Login))
+            if (usuario != null && this.LoginExists(usuario.Login))
                 erros.AddLast(string.Format(AcessoResources.acesso_usuario_erro_login_existente, "login"));
             
             return erros.ToList<object>();

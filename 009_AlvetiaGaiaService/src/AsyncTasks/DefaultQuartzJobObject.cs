@@ -44,7 +44,7 @@ namespace Alvetia.Gaia.Service.AsyncTasks
         protected override void ExecuteInternal(IJobExecutionContext context)
         {
 
-            if (Constantes.IsAppMultiTenant && _cliente != null)
+            if (Constantes.IsAppMultiTenant)
             {
                 if (_cliente == null)
                 {

@@ -97,7 +97,7 @@ namespace Alvetia.Gaia.Service.Comum
                 S3CannedACL acl = file.IsPublico ? S3CannedACL.PublicReadWrite : S3CannedACL.Private;
 
                 var stream = new MemoryStream(file.BinarioTransient);
-                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
+                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint };
 
                 using (var amazonClient = new AmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
                 {
@@ -133,7 +133,7 @@ namespace Alvetia.Gaia.Service.Comum
             {
                 GaiaFileInfo info = GetFileInfoFromPath(file.Url);
                 var bucketName = GetRemoteFileName(info.FolderName, this.ParametroService.NomeBucket);
-                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
+                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint };
                 
                 using (var amazonClient = new AmazonS3Client(this.AmazonAccessKey, this.AmazonSecretKey, config))
                 {
@@ -184,7 +184,7 @@ namespace Alvetia.Gaia.Service.Comum
             {
                 return new Arquivo
                 {
-                    Url = this.GetFilePath(fileName),
+                    Url = this.GetFilePath(GetRemoteFileName(fileName, folder)),
                     Storage = "AWS",
                     BinarioTransient = File.ReadAllBytes(GetLocalCacheFile(fileName, folder)),
                     Nome = fileName.Substring(0, fileName.LastIndexOf('.')),
@@ -217,7 +217,7 @@ namespace Alvetia.Gaia.Service.Comum
             try
             {
                 var key = GetRemoteFileName(fileName, folder);
-                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint, UseHttp = true };
+                var config = new AmazonS3Config { RegionEndpoint = AmazonEndPoint };
                 
                 using (var amazonClient = new AmazonS3Client(AmazonAccessKey, AmazonSecretKey, config))
                 {

@@ -72,12 +72,13 @@ namespace Alvetia.Gaia.Service.Comum
             return Task.Run(() =>
             {
                 IList<int> idsArquivos = null;
+                var idsComFalha = new List<int>();
 
                 do
                 {
                     this.TransactionTemplate.Execute(delegate (ITransactionStatus status)
                     {
-                        idsArquivos = this.FindAll<Arquivo>(x => x.Url == null && x.Binario != null).Select(x => x.Id).Take(this.ParametroService.MaximoResultadoConsulta).ToList();
+                        idsArquivos = this.FindAll<Arquivo>(x => x.Url == null && x.Binario != null && !idsComFalha.Contains(x.Id)).Select(x => x.Id).Take(this.ParametroService.MaximoResultadoConsulta).ToList();
                         return null;
                     });
 
@@ -100,6 +101,7 @@ namespace Alvetia.Gaia.Service.Comum
                         catch(System.Exception e)
                         {
                             this.Log.Error(e);
+                            idsComFalha.Add(id);
                         }
                     }
 

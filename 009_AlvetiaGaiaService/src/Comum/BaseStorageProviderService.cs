@@ -27,7 +27,6 @@ namespace Alvetia.Gaia.Service.Comum
 
         protected byte[] GetBinario(Stream stream)
         {
-            byte[] binario = new byte[stream.Length];
             using (MemoryStream ms = new MemoryStream())
             {                
                 stream.CopyTo(ms);
@@ -42,7 +41,7 @@ namespace Alvetia.Gaia.Service.Comum
 
         protected virtual string GetLocalFileName(string fileName, string folder)
         {
-            return !string.IsNullOrEmpty(folder) ? folder + fileName : fileName;
+            return !string.IsNullOrEmpty(folder) ? Path.Combine(folder, fileName) : fileName;
         }
 
         protected virtual string GetRemoteFileName(string fileName, string folder)
@@ -102,9 +101,9 @@ namespace Alvetia.Gaia.Service.Comum
                 return;
             }
 
-            if (!Directory.Exists(directoryPath))
+            if (!Directory.Exists(Path.GetDirectoryName(filePath)))
             {
-                Directory.CreateDirectory(directoryPath);
+                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
             }
 
             using (FileStream fileStream = new FileStream(filePath, FileMode.Create))

@@ -88,17 +88,17 @@ namespace Alvetia.Gaia.Service.Comum
         public IPagedList<TViewModel> FindAll<TViewModel>(TViewModel example, Order<TViewModel> order, int max, int page) where TViewModel : EntidadeViewModel
         {
             var orderAux = ConvertViewModelOrderExpression(order);
-            // The repository already pages, and the result is paged again in memory with the same
-            // page and max. If the repository returns only the page's rows, pages after the first
-            // may come out empty.
-            return Repository.FindAll<TEntity>(example.Transform<TEntity>(), orderAux, max, page).TransformList<TViewModel>().AsQueryable<TViewModel>().ToPagedList(page, max);
+            // The repository already pages: its rows are mapped and keep its paging figures.
+            var pagina = Repository.FindAll<TEntity>(example.Transform<TEntity>(), orderAux, max, page);
+            return new StaticPagedList<TViewModel>(pagina.TransformList<TViewModel>(), pagina);
         }
 
         public IPagedList<TViewModel> FindAll<TViewModel>(Order<TViewModel> order, int max, int page, params Expression<Func<TViewModel, bool>>[] where) where TViewModel : EntidadeViewModel
         {
             var whereAux = ExpressionListConversion(where);
             var orderAux = ConvertViewModelOrderExpression(order);
-            return Repository.FindAll<TEntity>(orderAux, max, page, whereAux).TransformList<TViewModel>().AsQueryable<TViewModel>().ToPagedList(page, max);
+            var pagina = Repository.FindAll<TEntity>(orderAux, max, page, whereAux);
+            return new StaticPagedList<TViewModel>(pagina.TransformList<TViewModel>(), pagina);
         }
 
         // Updates go through the insert path, so BatchInsert must handle records that already

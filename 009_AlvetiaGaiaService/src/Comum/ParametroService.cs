@@ -241,9 +241,9 @@ namespace Alvetia.Gaia.Service.Comum
             if (entity.Tipo == TipoCampoParametro.Arquivo || entity.Tipo == TipoCampoParametro.ArquivoPublico)
             {
                 // The parameter's Valor holds the Id of an Arquivo row, so Valor must parse as an
-                // integer; the existing file record is updated in place rather than a new one
-                // created.
-                var arquivoExistente = FindAll<Arquivo>().Where(a => a.Id == Int32.Parse(entity.Valor)).FirstOrDefault();
+                // integer; the existing file record is updated in place, and a new one is created
+                // (and Valor pointed at it) when none has that Id.
+                var arquivoExistente = FindAll<Arquivo>().Where(a => a.Id == Int32.Parse(entity.Valor)).FirstOrDefault() ?? new Arquivo();
                 // Copies the uploaded file's fields onto the tracked record, then the two lines
                 // below overwrite Storage and IsPublico so the mapped values for them never
                 // survive.
@@ -251,6 +251,7 @@ namespace Alvetia.Gaia.Service.Comum
                 arquivoExistente.Storage = StorageArquivos;
                 arquivoExistente.IsPublico = entity.Tipo == TipoCampoParametro.ArquivoPublico;
                 SaveOrUpdate(arquivoExistente);
+                entity.Valor = arquivoExistente.Id.ToString();
             }
 
             // The parameter row is saved after its file, inside the same Required transaction, so
