@@ -57,6 +57,6 @@ namespace Zentedor.Implantacao.Domain.ViewModel
             }
         }
         [DisplayName("Resultado")]
-        public string ResultadoDesc { get { return Resultado.Value.GetDescription(); } }
+        public string ResultadoDesc { get { return Resultado.HasValue ? Resultado.Value.GetDescription() : String.Empty; } }
     }
 }

@@ -78,12 +78,12 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
 			if (controle.ControlePai != null)
 				throw new Domain.Exception.IntegracaoException("Não é possível executar a sincronização a partir de controles dependentes");
 
-			// The count of open runs for this contract is only logged; the upload below goes ahead
-			// anyway.
+			// While another run for this contract is open, nothing is sent.
 			var historicosEmExecucao = HistoricoSincronizacaoService.FindAll<HistoricoSincronizacao>(x => x.Contrato.Id == controle.Contrato.Id && x.FimExecucao == null).Count();
 			if (historicosEmExecucao > 0)
 			{
 				Log.Warn(string.Format("A sincronização de dados não pôde ser executada para o controle {0} pois existem {1} execuções em andamento.", controle.Nome, historicosEmExecucao));
+				return false;
 			}
 
 			// Dependents run only after their parent succeeds, in ascending Ordem, and the first
@@ -166,17 +166,14 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
                         IdIntegracao = historico.idHistorico
                     };
 
-                    // Leaving the loop because time ran out changes nothing on the history and the
-                    // method still returns true.
+                    SincronizacaoRespostaApiViewModel resp = null;
                     while (totalTempo < Timeout)
                     {
                         System.Threading.Thread.Sleep(TimeSpan.FromSeconds(SleepTime));
                         totalTempo += SleepTime;
 
-                        var resp = ApiUtils.SendPostJson<SincronizacaoRespostaApiViewModel>("/api/Sincronizacao/Verificar", verificarModel);
+                        resp = ApiUtils.SendPostJson<SincronizacaoRespostaApiViewModel>("/api/Sincronizacao/Verificar", verificarModel);
 
-                        // A result other than EmAndamento, Sucesso or Falha also ends polling
-                        // without changing the history.
                         if (ResultadoHistoricoSincronizacao.EM_ANDAMENTO.Equals(resp.Resultado))
                             continue;
 
@@ -190,6 +187,13 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
                         }
 
                         break;                                                
+                    }
+
+                    // Time ran out, or polling ended on any other result: a failed attempt.
+                    if (!ResultadoHistoricoSincronizacao.OK.Equals(resp.Resultado) && !ResultadoHistoricoSincronizacao.NAO_OK.Equals(resp.Resultado))
+                    {
+                        historico.SetLog(string.Format("A plataforma não confirmou a sincronização (último resultado: {0}).", resp.Resultado)).ComErro();
+                        return false;
                     }
                 }
                 catch (Exception ex)
