@@ -44,13 +44,13 @@ namespace Zentedor.Implantacao.Tests
                 Linha(1002, "Bruno Lima", new DateTime(2010, 5, 2), "M", "Maria Lima", "maria@escola.com") }));
         }
 
-        /// <summary>Row 2 has a blank name, a bad date and a bad e-mail; row 3 repeats row 1's e-mail.</summary>
+        /// <summary>Row 2 has a blank name, a bad date and a bad e-mail; row 3 repeats row 1's e-mail and has no birth date.</summary>
         private static string ComErros()
         {
             return Planilha(("Erros", new[] { Cabecalho,
                 Linha(1001, "Ana Souza", new DateTime(2010, 3, 15), "F", "Carlos Souza", "carlos@escola.com"),
                 Linha(1002, null, "31/02/2010", "M", "Maria Lima", "maria@"),
-                Linha(1003, "Caio Reis", new DateTime(2011, 1, 9), "M", "Carlos Souza", "carlos@escola.com") }));
+                Linha(1003, "Caio Reis", null, "M", "Carlos Souza", "carlos@escola.com") }));
         }
 
         [Fact]
@@ -254,6 +254,8 @@ namespace Zentedor.Implantacao.Tests
                         plataforma.Alunos.Add(new Plataforma.Aluno { Id = 1, RegistroAcademico = "2001", Nome = "Ana Souza", DataNascimento = new DateTime(2010, 3, 15), Ativo = true });
                         plataforma.Alunos.Add(new Plataforma.Aluno { Id = 2, RegistroAcademico = "3001", Nome = "Davi Melo", DataNascimento = new DateTime(2011, 1, 1), Ativo = true });
                         plataforma.Alunos.Add(new Plataforma.Aluno { Id = 3, RegistroAcademico = "3001", Nome = "Eva Melo", DataNascimento = new DateTime(2011, 2, 2), Ativo = true });
+                        // Row 1's RA and birth date under another name: another student.
+                        plataforma.Alunos.Add(new Plataforma.Aluno { Id = 4, RegistroAcademico = "1001", Nome = "Ana Sousa", DataNascimento = new DateTime(2010, 3, 15), Ativo = true });
                         plataforma.Turmas.Add(new Plataforma.Turma { Id = 1, Apelido = "6A", Nome = "6º Ano A", Ativo = true });
                         plataforma.Turmas.Add(new Plataforma.Turma { Id = 2, Apelido = "7B", Nome = "7º Ano B", Ativo = false });
                     }
@@ -266,7 +268,7 @@ namespace Zentedor.Implantacao.Tests
                     var mensagem = Janelas.Mensagens.Single();
                     Assert.Contains("1 linhas inválidas;", mensagem);
                     Assert.Contains("1 alunos estão cadastrados com RA's diferentes;", mensagem);
-                    Assert.Contains("1 alunos estão cadastrados com RA's iguais;", mensagem);
+                    Assert.Contains("2 alunos estão cadastrados com RA's iguais;", mensagem);
                     Assert.Contains("2 alunos estão cadastrados com RA's iguais no ambiente;", mensagem);
                     Assert.Contains("1 turmas não foram encontradas no ambiente;", mensagem);
                     Assert.Contains("1 turmas estão cadastradas com o mesmo apelido;", mensagem);
@@ -276,6 +278,7 @@ namespace Zentedor.Implantacao.Tests
                     Assert.Contains("Turma (6A), apresentou um apelido repetido.", log);
                     Assert.Contains("(SERVER)2001 e (LOCAL)1001", log);
                     Assert.Contains("Aluno (RA - 2001), apresentou o mesmo RA: (SERVER)Ana Souza", log);
+                    Assert.Contains("Aluno (RA - 1001), apresentou o mesmo RA: (SERVER)Ana Sousa", log);
                 }
             });
         }

@@ -120,11 +120,19 @@ namespace Zentedor.Implantacao.Tests
                 File.WriteAllText(Path.Combine(pasta, "leiame.txt"), "não é imagem");
                 var ruim = Path.Combine(pasta, "turma", "ruim.jpg");
                 File.WriteAllBytes(ruim, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4, 5, 6 });
+                // One of that name left in Erro_img by an earlier run, and a PNG photo.
+                var erroImg = Path.Combine(pasta, "Erro_img");
+                Directory.CreateDirectory(erroImg);
+                File.WriteAllBytes(Path.Combine(erroImg, "ruim.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 6, 5, 4, 3, 2, 1 });
+                using (var imagem = new Bitmap(50, 60))
+                    imagem.Save(Path.Combine(pasta, "clara.png"), ImageFormat.Png);
 
                 var form = Abrir();
 
                 var fotos = Fotos(form);
-                Assert.Equal(new[] { grande, pequena }.OrderBy(p => p), fotos.Select(f => f.Path).OrderBy(p => p));
+                var clara = Path.Combine(pasta, "clara.jpg");
+                Assert.Equal(new[] { grande, pequena, clara }.OrderBy(p => p), fotos.Select(f => f.Path).OrderBy(p => p));
+                Assert.False(File.Exists(Path.Combine(pasta, "clara.png")));
                 var item = fotos.Single(f => f.Path == grande);
                 Assert.Equal(new Size(2048, 1638), new Size(item.Width, item.Height));
                 Assert.Equal(new Rectangle(0, 0, 1638, 1638), item.CropArea);
@@ -135,8 +143,8 @@ namespace Zentedor.Implantacao.Tests
                 }
 
                 Assert.False(File.Exists(ruim));
-                Assert.True(File.Exists(Path.Combine(pasta, "Erro_img", "ruim.jpg")));
-                Assert.Contains(Path.Combine(pasta, "Erro_img"), Janelas.Mensagens.Single());
+                Assert.Equal(2, Directory.GetFiles(erroImg, "ruim*.jpg").Length);
+                Assert.Contains(erroImg, Janelas.Mensagens.Single());
                 Assert.True(Controle<Button>(form, "BtnImport").Enabled);
                 form.Close();
             });
@@ -147,9 +155,10 @@ namespace Zentedor.Implantacao.Tests
         {
             Janelas.Executar(() =>
             {
-                Imagem("paisagem.jpg", 300, 200);
+                var paisagem = Imagem("paisagem.jpg", 300, 200);
+                var sumida = Imagem("sumida.jpg", 100, 100);
                 var form = Abrir();
-                var foto = Fotos(form).Single();
+                var foto = Fotos(form).Single(f => f.Path == paisagem);
                 var preview = Controle<PictureBox>(form, "PreviewPhoto");
                 Action<string, MouseButtons, int, int> mouse = (evento, botao, x, y) =>
                     Interno(preview, "On" + evento, new MouseEventArgs(botao, botao == MouseButtons.None ? 0 : 1, x, y, 0));
@@ -160,6 +169,17 @@ namespace Zentedor.Implantacao.Tests
                     mouse("MouseMove", MouseButtons.Left, paraX, paraY);
                     mouse("MouseUp", MouseButtons.Left, paraX, paraY);
                 };
+
+                // With no photo selected, Reset and a drag do nothing; nor does choosing a photo gone
+                // from the folder.
+                Controle<Button>(form, "BtnReset").PerformClick();
+                arrastar(100, 100, 150, 100);
+                File.Delete(sumida);
+                var perdida = Fotos(form).Single(f => f.Path == sumida);
+                perdida.Selected = true;
+                Assert.Equal("Esta Imagem não esta mais no diretorio atual.", Janelas.Mensagens.Single());
+                Assert.Null(preview.Image);
+                perdida.Selected = false;
 
                 foto.Selected = true;
                 Assert.Equal(new Size(300, 200), preview.Image.Size);

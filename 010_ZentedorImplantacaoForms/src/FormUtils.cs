@@ -27,7 +27,8 @@ namespace Zentedor.Implantacao.Forms
             SizeF result = new SizeF();
             // The 1x1 bitmap exists only to obtain a Graphics object for measuring; nothing is
             // drawn on it.
-            using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+            using (Bitmap b = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(b))
             {
                 result = g.MeasureString(p_String, p_Font);
             }

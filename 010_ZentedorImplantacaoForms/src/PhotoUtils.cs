@@ -109,6 +109,8 @@ namespace Zentedor.Implantacao.Forms
       int areaY = cropArea.Y;
       int areaWidth = cropArea.Width;
       int areaHeight = cropArea.Height;
+      // The probes below must not change the status of the real mouse.
+      StatusMouseRecorte mouseStatus = _mouseStatus;
 
       // Probes fix the other axis at 5, which assumes photoArea starts at 0. Photo width 300, crop
       // X 250 width 100 gives X 200.
@@ -129,6 +131,7 @@ namespace Zentedor.Implantacao.Forms
       if (test == StatusMouseRecorte.FORA)
         areaY = 0;
 
+      _mouseStatus = mouseStatus;
       return new Rectangle(areaX, areaY, areaWidth, areaHeight);
     }
 

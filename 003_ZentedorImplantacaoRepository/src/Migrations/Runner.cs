@@ -20,7 +20,7 @@ namespace Zentedor.Implantacao.Repository.Migrations
 
             // The changes are really executed, not previewed. Each command has a 60-second
             // timeout.
-            var services = new ServiceCollection()
+            using var services = new ServiceCollection()
                 .AddFluentMigratorCore()
                 .ConfigureRunner(runner => runner.AddSQLite()
                     .WithGlobalConnectionString(connectionString)

@@ -60,14 +60,17 @@ namespace Alvetia.Gaia.Domain.Comum
         }
 
         /// <summary>
-        /// Resolves through ObjectFactory on every read: by the name in DomainRepositoryAttribute
-        /// when TEntity has one, otherwise by the type R. The static field is shared per closed
-        /// generic type.
+        /// Unless one was assigned, resolves through ObjectFactory on the first read: by the name in
+        /// DomainRepositoryAttribute when TEntity has one, otherwise by the type R. The static field
+        /// is shared per closed generic type.
         /// </summary>
         public static R Repository
         {
             get
             {
+                if (_repository != null)
+                    return _repository;
+
                 Type type = typeof(TEntity);
                 DomainRepositoryAttribute att = AttributeHelper.GetAttribute<DomainRepositoryAttribute>(type);
 

@@ -271,9 +271,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                         v_Class.nome = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Nome *").SubItems[0].Text].ToString().Trim(); //obtém o nome da turma no model
                         v_Class.turno = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Turno *").SubItems[0].Text].ToString().Trim();                                                                                                       //obtém o turno
                         v_Class.apelido = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Apelido *").SubItems[0].Text].ToString().Trim(); //obtém o apelido da turma no model
-                        // This compares the mapped column name with "Sim", not the cell value.
-                        // Every row therefore gets the same flag, and it is true only when the
-                        // mapped header is literally "Sim".
+                        // The Ativo relation is no column: validateClass always adds it with the
+                        // checkbox's value ("Sim" or "Não"), the same for every row.
                         v_Class.ativo = v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Ativo").SubItems[0].Text == "Sim" ? true : false;
 
                         // The match here uses Contains, but the lookup on the next line uses an

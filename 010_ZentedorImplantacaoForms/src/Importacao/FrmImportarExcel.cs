@@ -36,7 +36,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
         /// RegexOptions.Compiled pays the build cost once per form, since the pattern is checked on
         /// every email cell.
         /// </summary>
-        private Regex m_EmailRegex = new Regex(@"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.Compiled);
+        private Regex m_EmailRegex = new Regex(@"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         /// <summary>
         /// The arguments are row, column name and reason. Each message ends with its own newline so
         /// entries can be appended to the log.
@@ -624,8 +624,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     foreach (var aluno in g_AlunosAmbiente.Alunos)
                     {
                         //Validando alunos com RA's Iguais;
-                        var same = alunosArquivo.FirstOrDefault(i => i.nome != aluno.Nome
-                                                                 && i.dataNascimento != aluno.DataNascimento
+                        var same = alunosArquivo.FirstOrDefault(i => (i.nome != aluno.Nome
+                                                                 || i.dataNascimento != aluno.DataNascimento)
                                                                  && i.registroAcademico == aluno.RegistroAcademico);
 
                         if (same != null)

@@ -82,10 +82,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
             var table = m_ExcelGridView.DataSource as DataTable;
             // Despite the names, the outer loop walks rows and the inner walks columns. This
             // clears colours left by a previous run before new ones are painted.
-            for (int colIterator = 0; colIterator < table.Rows.Count; colIterator++)
+            Invoke(new MethodInvoker(() =>
             {
-                for (int rowIterator = 0; rowIterator < table.Columns.Count; rowIterator++) { m_ExcelGridView.Rows[colIterator].Cells[rowIterator].Style.BackColor = Color.White; }
-            }
+                for (int colIterator = 0; colIterator < table.Rows.Count; colIterator++)
+                {
+                    for (int rowIterator = 0; rowIterator < table.Columns.Count; rowIterator++) { m_ExcelGridView.Rows[colIterator].Cells[rowIterator].Style.BackColor = Color.White; }
+                }
+            }));
 
             var invalidRowCount = 0;
             var invalidTurmasCount = 0;
@@ -116,8 +119,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     {
                         currentIndex = table.Rows.IndexOf(row);
                         // Indices become 1-based spreadsheet row numbers only when the first row
-                        // is a header. The highlight loop below subtracts 1, so without the header
-                        // option a duplicate on the first data row gives index -1 there.
+                        // is a header; the highlight loop below takes that back off.
                         if (m_ChkRowAsHeader.Checked)
                             currentIndex++;
 
@@ -167,13 +169,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 bool rowHasProblems = false;
-                // Optional columns whose target name contains "Data" must parse as dates. A blank
-                // cell fails TryParse too, so empty optional dates are reported as invalid.
+                // Optional columns whose target name contains "Data" must parse as dates when they
+                // are filled.
                 foreach (var item in getRelacoes(relation => relation.CampoExcel && !relation.Obrigatorio && relation.SubItems[1].Text.IndexOf("Data", StringComparison.OrdinalIgnoreCase) != -1))
                 {
                     var data = table.Rows[i][item.SubItems[0].Text].ToString();
                     DateTime temp;
-                    if (!DateTime.TryParse(data, out temp))
+                    if (!string.IsNullOrWhiteSpace(data) && !DateTime.TryParse(data, out temp))
                     {
                         spreadsheetLog += string.Format(m_InvalidRow, i, relationInfo(item), "Data inválida!");
                         invalidColumns.Add(new Tuple<RelationItem, int>(item, i));
@@ -246,22 +248,25 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     invalidRowCount++;
             }
 
-            foreach (var item in invalidColumns)
+            Invoke(new MethodInvoker(() =>
             {
-                // Rows are 0-based table indices here, unlike invalidLogins keys.
-                m_ExcelGridView.Rows[item.Item2].Cells[item.Item1.SubItems[0].Text].Style.BackColor = System.Drawing.Color.Red;
-            }
+                foreach (var item in invalidColumns)
+                {
+                    // Rows are 0-based table indices here, unlike invalidLogins keys.
+                    m_ExcelGridView.Rows[item.Item2].Cells[item.Item1.SubItems[0].Text].Style.BackColor = System.Drawing.Color.Red;
+                }
 
-            // The keys are 1-based only with the header row option (see above); without it they are
-            // the grid's own indices. The login column is highlighted only when a login field was
-            // mapped.
-            int keyOffset = m_ChkRowAsHeader.Checked ? 1 : 0;
-            foreach (var item in invalidLogins)
-            {
-                m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[0]].Style.BackColor = Color.Yellow;
-                if(item.Value[1] != null)
-                    m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[1]].Style.BackColor = Color.Yellow;
-            }
+                // The keys are 1-based only with the header row option (see above); without it they are
+                // the grid's own indices. The login column is highlighted only when a login field was
+                // mapped.
+                int keyOffset = m_ChkRowAsHeader.Checked ? 1 : 0;
+                foreach (var item in invalidLogins)
+                {
+                    m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[0]].Style.BackColor = Color.Yellow;
+                    if(item.Value[1] != null)
+                        m_ExcelGridView.Rows[item.Key - keyOffset].Cells[item.Value[1]].Style.BackColor = Color.Yellow;
+                }
+            }));
 
             g_SpreadsheetLog = g_SpreadsheetLog + invalidRowCount + " linhas inválidas;\r\n\r\n";
             g_SpreadsheetLog += spreadsheetLog;

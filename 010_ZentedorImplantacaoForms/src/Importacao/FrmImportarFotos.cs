@@ -133,13 +133,23 @@ namespace Zentedor.Implantacao.Forms.Importacao
             if (ListPhotos.SelectedItems.Count > 0)
             {
                 _selectedPhoto = (PhotoItem)ListPhotos.SelectedItems[0];
+                var anterior = PreviewPhoto.Image;
                 try
                 {
                     PreviewPhoto.Image = Image.FromFile(_selectedPhoto.Path);
                 }
                 catch (Exception)
                 {
+                    // Nothing to show or crop: the preview is emptied and no photo stays selected.
+                    PreviewPhoto.Image = null;
+                    _selectedPhoto = null;
                     MessageBox.Show("Esta Imagem não esta mais no diretorio atual.");
+                    return;
+                }
+                finally
+                {
+                    if (anterior != null)
+                        anterior.Dispose();
                 }
 
                 var area = _selectedPhoto.CropArea;
@@ -156,6 +166,9 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
+            if (_selectedPhoto == null)
+                return;
+
             // Resets to the largest square anchored at the top-left. For example, 300x400 gives
             // (0,0,300,300).
             var i = _selectedPhoto.Width < _selectedPhoto.Height ? _selectedPhoto.Width : _selectedPhoto.Height;
@@ -211,8 +224,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                         break;
                 }
 
-            // Without the left button held, only the cursor shape is updated.
-            if (e.Button != MouseButtons.Left)
+            // Without the left button held, or with no photo selected, only the cursor shape is updated.
+            if (e.Button != MouseButtons.Left || _selectedPhoto == null)
             {
                 return;
             }
@@ -353,17 +366,22 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 PreviewPhoto.Resize -= PreviewPhoto_Resize;
             }
         }
-        private void ResizeImage(string pathImagem, int maxWidth = 2048, int maxHeight = 2048)
+        private string ResizeImage(string pathImagem, int maxWidth = 2048, int maxHeight = 2048)
         {
             // The bytes are read into memory first so the source file is not held open when the
             // result is saved over the same path.
             var data = System.IO.File.ReadAllBytes(pathImagem);
             var fileName = Path.GetFileNameWithoutExtension(pathImagem);
             // Removing the file name leaves the folder with its trailing separator, so path +
-            // fileName + ".jpg" is a sibling path. A .jpg source is overwritten; other formats get
-            // a new .jpg next to them.
+            // fileName + ".jpg" is a sibling path. A .jpg source is overwritten; other formats are
+            // replaced by a new .jpg next to them. Returns the .jpg's path.
             var path = pathImagem.Replace(Path.GetFileName(pathImagem), "");
             ResizeImage(fileName, path, data, maxWidth, maxHeight);
+            var jpg = path + fileName + ".jpg";
+            if (string.Equals(jpg, pathImagem, StringComparison.OrdinalIgnoreCase))
+                return pathImagem;
+            File.Delete(pathImagem);
+            return jpg;
         }
 
         private void ResizeImage(string fileName, string path, byte[] data, int maxWidth,int maxHeight)
@@ -411,8 +429,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }
 
                 using (var test = new Bitmap(yourImage))
+                using (var newBitp = new Bitmap(wid, hgt))
                 {
-                     var newBitp = new Bitmap(wid, hgt);
                      using (var thumbGraph = Graphics.FromImage(newBitp))
                     {
                         thumbGraph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -490,6 +508,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 {
                     _selectedDirectory = fbd.Folder;
                 }
+                else
+                    return;
             }
             loadDirectory(_selectedDirectory, control);
         }
@@ -546,8 +566,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     {
                         // The file is resized in place before its list item is built. Any failure
                         // while decoding or writing moves the file into Erro_img.
-                        ResizeImage(file, 2048, 2048);
-                        PhotoItem item = new PhotoItem(new string[] { Path.GetFileName(file), file }, _maximumPreviewSize, bestSize);
+                        var jpg = ResizeImage(file, 2048, 2048);
+                        PhotoItem item = new PhotoItem(new string[] { Path.GetFileName(jpg), jpg }, _maximumPreviewSize, bestSize);
                         lock (photos)
                         {
                             photos.Add(item);
@@ -560,6 +580,9 @@ namespace Zentedor.Implantacao.Forms.Importacao
                         var ArquivoErro = Path.Combine(pastaErro, Path.GetFileName(file));
                         if (!File.Exists(pastaErro))
                             Directory.CreateDirectory(pastaErro);
+                        // A file of that name already there (another subfolder, an earlier run) is kept.
+                        if (File.Exists(ArquivoErro))
+                            ArquivoErro = Path.Combine(pastaErro, Path.GetFileNameWithoutExtension(file) + "_" + Guid.NewGuid().ToString("N") + Path.GetExtension(file));
 
                         File.Move(file, ArquivoErro);
                     }
