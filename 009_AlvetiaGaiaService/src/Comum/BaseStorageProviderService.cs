@@ -90,8 +90,6 @@ namespace Alvetia.Gaia.Service.Comum
 
         protected virtual void AddLocalCache(Arquivo file)
         {
-            var directoryPath = this.ParametroService.CaminhoCacheArquivos;
-
             var fileInfo = GetFileInfoFromPath(file.Url);
 
             string filePath = GetLocalCachePath(fileInfo.FileName, fileInfo.FolderName);
@@ -101,10 +99,8 @@ namespace Alvetia.Gaia.Service.Comum
                 return;
             }
 
-            if (!Directory.Exists(Path.GetDirectoryName(filePath)))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
-            }
+            // Creates the cache folder and the file's folder within it when missing.
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 
             using (FileStream fileStream = new FileStream(filePath, FileMode.Create))
             {
