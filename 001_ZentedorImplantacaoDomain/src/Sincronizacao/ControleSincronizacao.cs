@@ -32,8 +32,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         {
             // Contrato here is the type, not the property; an unmatched url leaves the contract
             // null.
-            var contrato = Contrato.Repository.Find(c => c.Url == url);
-            this.Contrato = contrato;
+            this.Contrato = Contrato.Repository.Find(c => c.Url == url);
             return this;
         }
 
@@ -43,8 +42,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         public virtual ControleSincronizacao SetContrato(int id)
         {
             // An unknown id leaves the contract null.
-            var c = Contrato.Repository.FindById(id);
-            this.Contrato = c;
+            this.Contrato = Contrato.Repository.FindById(id);
             return this;
         }
 

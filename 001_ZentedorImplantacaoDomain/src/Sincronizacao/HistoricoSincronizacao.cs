@@ -100,7 +100,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         /// <summary>
         /// Marks the run as not sent because the query returned no rows.
         /// </summary>
-        public virtual HistoricoSincronizacao ConsultaSemResulado()
+        public virtual HistoricoSincronizacao ConsultaSemResultado()
         {
             Resultado = ResultadoHistoricoSincronizacao.NAO_ENVIADO_POR_FALTA_REGISTROS;
             return this;
@@ -118,8 +118,7 @@ namespace Zentedor.Implantacao.Domain.Sincronizacao
         /// </summary>
         public virtual HistoricoSincronizacao IncrTentativas()
         {
-            var t = this.Tentativas;
-            this.Tentativas = ++t;
+            Tentativas++;
             return this;
         }
     }

@@ -142,7 +142,7 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
                 if (req.Dados == null || !req.Dados.Any())
                 {
                     Log.Error(string.Format(ImplantacaoResources.controle_envio_bloqueado_sem_registro, controle.Nome));
-                    historico.SetLog(string.Format(ImplantacaoResources.controle_envio_bloqueado_sem_registro, controle.Nome)).ConsultaSemResulado();
+                    historico.SetLog(string.Format(ImplantacaoResources.controle_envio_bloqueado_sem_registro, controle.Nome)).ConsultaSemResultado();
                     // An empty payload counts as success, so it is never retried and the
                     // dependents still run.
                     return true;
