@@ -35,7 +35,7 @@ namespace Zentedor.Implantacao.Repository.Sincronizacao.NHibernate
                 // that session being the one the template opened.
                 var query = Session.Query<Contrato>().OrderBy(c => c.Nome);
 
-                return TransformHelper.TransformList<ContratoViewModel>(query.ToList()); ;
+                return TransformHelper.TransformList<ContratoViewModel>(query.ToList());
             }));
         }
     }
