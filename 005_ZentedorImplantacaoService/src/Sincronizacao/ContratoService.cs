@@ -40,7 +40,7 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
 				Aplicacao = "ZENTEDOR_IMPLANTACAO"
 			};
 			var resp = ApiUtils.SendPostJson<ContratoRespostaApiViewModel>("api/contrato/recuperar-por-aplicacao", viewModel);
-			if (resp.Status != 0)
+			if (resp.Status != Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
 			{
 				throw new IntegracaoException(resp.MensagemRetorno);
 			}

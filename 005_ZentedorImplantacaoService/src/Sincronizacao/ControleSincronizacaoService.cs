@@ -131,12 +131,10 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
 		{
 			try
 			{
-                // The cast throws InvalidCastException if Dados is not an IList<object>; the outer
-                // catch turns that into a failed attempt.
                 var req = new SincronizacaoRequisicaoApiViewModel()
                 {
                     IdIntegracao = historico.idHistorico,
-                    Dados = (IList<object>)controle.Dados
+                    Dados = controle.Dados
 				};
 				
                 if (req.Dados == null || !req.Dados.Any())
@@ -153,7 +151,7 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
                     var respIntegracao = ApiUtils.SendPostJson<ApiRespostaBaseViewModel>(controle.Contrato.Url, req);
                     // Status 0 is the only accepted answer; a null response is handled the same
                     // way as an error status.
-                    if (respIntegracao == null || respIntegracao.Status != 0)
+                    if (respIntegracao == null || respIntegracao.Status != Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
                     {
                         historico.SetLog(respIntegracao?.MensagemRetorno ?? "Não foi possível enviar a requisição.").ComErro();
                         Log.Error(string.Format("Ocorreram erros ao enviar uma requisição para sincronizar os dados no servidor: {0}", respIntegracao?.MensagemRetorno));

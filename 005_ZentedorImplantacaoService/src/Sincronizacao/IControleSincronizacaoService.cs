@@ -19,7 +19,7 @@ namespace Zentedor.Implantacao.Service.Sincronizacao
 		/// Sincroniza os dados da escola em movimento com o servidor.
 		/// </summary>
 		/// <returns>O sucesso da sincronização</returns>
-		bool SincronizarDados(ControleSincronizacao controles);
+		bool SincronizarDados(ControleSincronizacao controle);
 		
 	}
 }
