@@ -41,12 +41,12 @@ namespace Alvetia.Gaia.Domain.Acesso
         {
             get
             {
-                SistemaOperacional systeOpMod;
+                SistemaOperacional sistemaOperacional;
                 // Parsing is case-sensitive and failure is ignored: null or unmatched text yields
                 // the enum's zero value, so SO never throws. Numeric text such as "2" maps to that
                 // underlying value.
-                System.Enum.TryParse<SistemaOperacional>(this.SistemaOperacional, out systeOpMod);
-                return systeOpMod;
+                System.Enum.TryParse<SistemaOperacional>(this.SistemaOperacional, out sistemaOperacional);
+                return sistemaOperacional;
             }
         }
     }

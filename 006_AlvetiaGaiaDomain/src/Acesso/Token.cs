@@ -43,7 +43,7 @@ namespace Alvetia.Gaia.Domain.Acesso
             if (string.IsNullOrEmpty(token))
             {
                 string src = this.Usuario + "§" + IdDispositivo;
-                token = Alvetia.Gaia.Utils.Security.AesEncryptamajig.Encrypt(src, chave); ;
+                token = Alvetia.Gaia.Utils.Security.AesEncryptamajig.Encrypt(src, chave);
             }
            return token;
         }
