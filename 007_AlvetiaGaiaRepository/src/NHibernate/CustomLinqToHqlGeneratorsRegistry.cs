@@ -11,8 +11,7 @@ namespace Alvetia.Gaia.Repository.NHibernate
     {
         public CustomLinqToHqlGeneratorsRegistry()
         {
-            // Covers only DateTime? targets; AddYearsGenerator and AddMonthsGenerator are named
-            // here without their code being shown.
+            // Covers only DateTime? targets.
             this.Merge(new HqlGenerators.AddYearsGenerator());
             this.Merge(new HqlGenerators.AddMonthsGenerator());
             this.Merge(new HqlGenerators.AddDaysGenerator());

@@ -104,7 +104,7 @@ namespace Alvetia.Gaia.Repository.Acesso.NHibernate
                 // Descricao.
                 var groupBy = result.GroupBy(p => p.Categoria).Where(c => c.Any()).OrderBy(c => c.Key.Descricao);
                 var returnCategorias = groupBy.Select(c => new CategoriaPermissaoViewModel() { Id = c.Key.Id, Nome = c.Key.Nome, Descricao = c.Key.Descricao, Permissoes = c.ToList() }).ToList();
-                return (IList<CategoriaPermissaoViewModel>)returnCategorias;
+                return returnCategorias;
             });
         }
 
