@@ -127,7 +127,7 @@ namespace Alvetia.Gaia.Service.Acesso
             var erros = new LinkedList<string>();
 
             // A null permission set and an empty one are both reported as missing permissions.
-            if (perfil.Permissoes == null || ((ICollection<PermissaoPerfil>)perfil.Permissoes).Count == 0)
+            if (perfil.Permissoes == null || perfil.Permissoes.Count == 0)
             {
                 erros.AddLast(AcessoResources.acesso_erro_perfil_sem_permissoes);
             }

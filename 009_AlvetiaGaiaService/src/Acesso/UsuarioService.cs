@@ -432,10 +432,10 @@ namespace Alvetia.Gaia.Service.Acesso
                             //O campo repetir email recebe o valor do mail para ter passar na validação de usuário submetida ao banco de if os dados sem favor mudar valor no banco.
                             dadosImportacao.RepetirEmail = NormalizarTextoImportacao(dados[1]);
 
-                            var exiteUsuario = FindAll(u => u.Login == dadosImportacao.Login || u.Email == dadosImportacao.Email).Any()
+                            var existeUsuario = FindAll(u => u.Login == dadosImportacao.Login || u.Email == dadosImportacao.Email).Any()
                                 || usuarios.FirstOrDefault(uA => uA.Login == dadosImportacao.Login || uA.Email == dadosImportacao.Email) != null;
 
-                            if (exiteUsuario)
+                            if (existeUsuario)
                             {
                                 continue;
                             }
@@ -771,7 +771,7 @@ namespace Alvetia.Gaia.Service.Acesso
         private IList<object> FindAllUsuarioAnonimo(int? id, string nome, bool retornarNomeComoID, bool? ativo, int maximoResultadoConsulta)
         {
             return FindAll<Usuario>().Where(u =>
-                ((ativo == null) || (ativo != null && (bool?)u.Ativo == ativo))
+                ((ativo == null) || (ativo != null && u.Ativo == ativo))
                 && ((nome == string.Empty) ||
                  (nome != string.Empty && u.NomeCompleto.Contains(nome))) &&
                  ((id == null) || (id != null && u.Id == id))).

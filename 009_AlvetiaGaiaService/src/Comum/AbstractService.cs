@@ -73,7 +73,7 @@ namespace Alvetia.Gaia.Service.Comum
 
             // When no display property is given, the error message names the record with the fixed
             // text "o registro" rather than a field value.
-            var id = propertyNomeExibicao != null ? (object)ExpressionUtils.GetFieldValue(entity, propertyNomeExibicao) : "o registro";
+            var id = propertyNomeExibicao != null ? ExpressionUtils.GetFieldValue(entity, propertyNomeExibicao) : "o registro";
 
             // Activating a record that is already active is refused with an error, not silently
             // ignored.
@@ -113,7 +113,7 @@ namespace Alvetia.Gaia.Service.Comum
 
             // Unlike Ativar, the fallback here is an empty string, so with no display property the
             // error message carries no record name.
-            var id = propertyNomeExibicao != null ? (object)ExpressionUtils.GetFieldValue(entity, propertyNomeExibicao) : string.Empty;
+            var id = propertyNomeExibicao != null ? ExpressionUtils.GetFieldValue(entity, propertyNomeExibicao) : string.Empty;
 
             // Inactivating a record that is already inactive is refused with an error.
             if (!entidadeRastreavel.Ativo)

@@ -109,7 +109,7 @@ namespace Alvetia.Gaia.Service.Comum
                         InputStream = stream
                     };
 
-                    var response = amazonClient.PutObject(request);
+                    amazonClient.PutObject(request);
                 }
 
                 string path = this.GetFilePath(key);

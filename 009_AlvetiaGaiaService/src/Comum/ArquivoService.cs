@@ -88,9 +88,9 @@ namespace Alvetia.Gaia.Service.Comum
                         {
                             this.TransactionTemplate.Execute(delegate (ITransactionStatus status)
                             {
-                                var isFoto = this.FindAll<Usuario>(u => u.Foto.Id == id).Count() > 0 ? "fotos" : "anexos";
+                                var pasta = this.FindAll<Usuario>(u => u.Foto.Id == id).Count() > 0 ? "fotos" : "anexos";
                                 var arquivo = this.FindById(id);
-                                arquivo.Url = this.Upload(arquivo, isFoto);
+                                arquivo.Url = this.Upload(arquivo, pasta);
                                 arquivo.Binario = null;
                                 arquivo.Storage = "AWS";
                                 this.Update(arquivo);

@@ -45,7 +45,7 @@ namespace Alvetia.Gaia.Service.Comum
             get
             {
                 var parametro = Find(true, p => p.Nome == ParametroNames.CaminhoCacheArquivos);
-                var caminho = parametro != null ? Convert.ToString(parametro.Valor) : @"c:\Cronus\Cache";
+                var caminho = parametro != null ? parametro.Valor : @"c:\Cronus\Cache";
                 // The cache folder is per bucket: with no setting and no bucket parameter this
                 // gives c:\Cronus\Cache\exemplo.sistema.com.br. This makes a second settings
                 // lookup for NomeBucket.

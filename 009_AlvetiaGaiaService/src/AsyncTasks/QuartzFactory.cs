@@ -5,7 +5,7 @@ using Spring.Scheduling.Quartz;
 
 namespace Alvetia.Gaia.Service.AsyncTasks
 {
-    public static class QuatzFactory
+    public static class QuartzFactory
     {
         public static ITrigger CreateSimpleTrigger<T>(string nome, TimeSpan repeatInterval, DateTime startTime)
         {
