@@ -27,7 +27,7 @@ namespace Zentedor.Implantacao.Forms
     {
       // Keys must match those written in GetObjectData; renaming one side leaves the other
       // unreadable.
-      Relations = (List<RelationItem>)info.GetValue("Relations", (new List<RelationItem>()).GetType());
+      Relations = (List<RelationItem>)info.GetValue("Relations", typeof(List<RelationItem>));
       TemplateItens = (TemplateItem)info.GetValue("TemplateItens", typeof(TemplateItem));
 
     }

@@ -273,18 +273,18 @@ namespace Zentedor.Implantacao.Forms.Importacao
                         v_Class.apelido = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Apelido *").SubItems[0].Text].ToString().Trim(); //obtém o apelido da turma no model
                         // The Ativo relation is no column: validateClass always adds it with the
                         // checkbox's value ("Sim" or "Não"), the same for every row.
-                        v_Class.ativo = v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Ativo").SubItems[0].Text == "Sim" ? true : false;
+                        v_Class.ativo = v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Ativo").SubItems[0].Text == "Sim";
 
                         // The match here uses Contains, but the lookup on the next line uses an
                         // exact label. Both must agree on "Id Unidade *", or the null result
                         // throws and the row is dropped.
                         if (v_GridPropertiesAssociation.Any(i => i.SubItems[1].Text.Contains("Id Unidade")))
                         {
-                            string v_CollectionUnit = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Id Unidade *").SubItems[0].Text].ToString(); //obtém  o nome unidade da turma no model
+                            string v_UnitId = v_Row[v_GridPropertiesAssociation.Find(i => i.SubItems[1].Text == "Id Unidade *").SubItems[0].Text].ToString(); //obtém o id da unidade da turma no model
 
                             int id;
                             //Converte id da unidade
-                            if (!int.TryParse(v_CollectionUnit, out id))
+                            if (!int.TryParse(v_UnitId, out id))
                             {
                                 // Skips the row if the unit id is not an integer, for example
                                 // "12a". No message is shown for it.
@@ -395,7 +395,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             if (v_FrmUserAssociation.UserAssociation.Count > 0)
             {
                 // Picks the class key for the link. It is either the integration id or, when that
-                // is not mapped, the apelido, as decided by escolherCampo.
+                // is not mapped, the apelido, as decided by ChooseField.
                 string v_ClassCustomId = ChooseField(m_LvColumns.Items.Cast<RelationItem>().ToList(), ContratoImportacao.TURMA, "Id Integração", "Apelido *");
                 // Picks the user key from the dialog's own mappings, in this order of preference:
                 // integration id, then e-mail, then phone.

@@ -206,15 +206,15 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// m_MainSplitContainer.Panel1
 			// 
-			this.m_MainSplitContainer.Panel1.Controls.Add((System.Windows.Forms.Control)this.ChkShowIntegrationFields);
-			this.m_MainSplitContainer.Panel1.Controls.Add((System.Windows.Forms.Control)this.m_BtnValidateSpreadsheet);
-			this.m_MainSplitContainer.Panel1.Controls.Add((System.Windows.Forms.Control)this.m_BtnOpenExcel);
-			this.m_MainSplitContainer.Panel1.Controls.Add((System.Windows.Forms.Control)this.m_BtnImport);
+			this.m_MainSplitContainer.Panel1.Controls.Add(this.ChkShowIntegrationFields);
+			this.m_MainSplitContainer.Panel1.Controls.Add(this.m_BtnValidateSpreadsheet);
+			this.m_MainSplitContainer.Panel1.Controls.Add(this.m_BtnOpenExcel);
+			this.m_MainSplitContainer.Panel1.Controls.Add(this.m_BtnImport);
 			this.m_MainSplitContainer.Panel1MinSize = 40;
 			// 
 			// m_MainSplitContainer.Panel2
 			// 
-			this.m_MainSplitContainer.Panel2.Controls.Add((System.Windows.Forms.Control)this.TabControl);
+			this.m_MainSplitContainer.Panel2.Controls.Add(this.TabControl);
 			this.m_MainSplitContainer.Size      = new System.Drawing.Size(804, 666);
 			this.m_MainSplitContainer.SplitterDistance = 40;
 			this.m_MainSplitContainer.TabIndex         = 0;
@@ -268,8 +268,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// TabControl
 			// 
-			this.TabControl.Controls.Add((System.Windows.Forms.Control)this.TabRelations);
-			this.TabControl.Controls.Add((System.Windows.Forms.Control)this.TabSpreadsheet);
+			this.TabControl.Controls.Add(this.TabRelations);
+			this.TabControl.Controls.Add(this.TabSpreadsheet);
 			this.TabControl.Dock         = System.Windows.Forms.DockStyle.Fill;
 			this.TabControl.Location     = new System.Drawing.Point(0, 0);
 			this.TabControl.Name         = "TabControl";
@@ -279,13 +279,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// TabRelations
 			// 
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.tabContratos);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_BtnLoadRelations);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_BtnSaveRelations);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_LblContractType);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_BtnRemove);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_CbxContractType);
-			this.TabRelations.Controls.Add((System.Windows.Forms.Control)this.m_LvColumns);
+			this.TabRelations.Controls.Add(this.tabContratos);
+			this.TabRelations.Controls.Add(this.m_BtnLoadRelations);
+			this.TabRelations.Controls.Add(this.m_BtnSaveRelations);
+			this.TabRelations.Controls.Add(this.m_LblContractType);
+			this.TabRelations.Controls.Add(this.m_BtnRemove);
+			this.TabRelations.Controls.Add(this.m_CbxContractType);
+			this.TabRelations.Controls.Add(this.m_LvColumns);
 			this.TabRelations.Location = new System.Drawing.Point(4, 22);
 			this.TabRelations.Name     = "TabRelations";
 			this.TabRelations.Padding  = new System.Windows.Forms.Padding(3);
@@ -296,13 +296,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabContratos
 			// 
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabUsuario);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabMensagensSincrono);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabUsuarioTurma);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabTurma);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabAluno);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabAlunoTurma);
-			this.tabContratos.Controls.Add((System.Windows.Forms.Control)this.tabUsuarioAluno);
+			this.tabContratos.Controls.Add(this.tabUsuario);
+			this.tabContratos.Controls.Add(this.tabMensagensSincrono);
+			this.tabContratos.Controls.Add(this.tabUsuarioTurma);
+			this.tabContratos.Controls.Add(this.tabTurma);
+			this.tabContratos.Controls.Add(this.tabAluno);
+			this.tabContratos.Controls.Add(this.tabAlunoTurma);
+			this.tabContratos.Controls.Add(this.tabUsuarioAluno);
 			this.tabContratos.Location      = new System.Drawing.Point(9, 38);
 			this.tabContratos.Name          = "tabContratos";
 			this.tabContratos.SelectedIndex = 0;
@@ -311,31 +311,31 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabUsuario
 			// 
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.CbxUserObservation);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserName);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.LblUserObservation);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblSenhaPadrao);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.ChkUserActive);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxSenhaPadrao);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_ChkUserInternalAuthentication);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserName);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserProfileName);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserEmail);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserProfileName);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserEmail);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserProfileId);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserProfileId);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserIntegrationID);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_BtnUserAssociateStudents);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserIntegrationID);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_BtnUserAssociateClasses);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserMobilephoneNumber);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddUserAssociation);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserMobilephoneNumber);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserLogin);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserTelephoneNumber);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserLogin);
-			this.tabUsuario.Controls.Add((System.Windows.Forms.Control)this.m_LblUserTelephoneNumber);
+			this.tabUsuario.Controls.Add(this.CbxUserObservation);
+			this.tabUsuario.Controls.Add(this.m_LblUserName);
+			this.tabUsuario.Controls.Add(this.LblUserObservation);
+			this.tabUsuario.Controls.Add(this.m_LblSenhaPadrao);
+			this.tabUsuario.Controls.Add(this.ChkUserActive);
+			this.tabUsuario.Controls.Add(this.m_CbxSenhaPadrao);
+			this.tabUsuario.Controls.Add(this.m_ChkUserInternalAuthentication);
+			this.tabUsuario.Controls.Add(this.m_CbxUserName);
+			this.tabUsuario.Controls.Add(this.m_CbxUserProfileName);
+			this.tabUsuario.Controls.Add(this.m_LblUserEmail);
+			this.tabUsuario.Controls.Add(this.m_LblUserProfileName);
+			this.tabUsuario.Controls.Add(this.m_CbxUserEmail);
+			this.tabUsuario.Controls.Add(this.m_CbxUserProfileId);
+			this.tabUsuario.Controls.Add(this.m_LblUserProfileId);
+			this.tabUsuario.Controls.Add(this.m_CbxUserIntegrationID);
+			this.tabUsuario.Controls.Add(this.m_BtnUserAssociateStudents);
+			this.tabUsuario.Controls.Add(this.m_LblUserIntegrationID);
+			this.tabUsuario.Controls.Add(this.m_BtnUserAssociateClasses);
+			this.tabUsuario.Controls.Add(this.m_CbxUserMobilephoneNumber);
+			this.tabUsuario.Controls.Add(this.m_BtnAddUserAssociation);
+			this.tabUsuario.Controls.Add(this.m_LblUserMobilephoneNumber);
+			this.tabUsuario.Controls.Add(this.m_LblUserLogin);
+			this.tabUsuario.Controls.Add(this.m_CbxUserTelephoneNumber);
+			this.tabUsuario.Controls.Add(this.m_CbxUserLogin);
+			this.tabUsuario.Controls.Add(this.m_LblUserTelephoneNumber);
 			this.tabUsuario.Location = new System.Drawing.Point(4, 22);
 			this.tabUsuario.Name     = "tabUsuario";
 			this.tabUsuario.Padding  = new System.Windows.Forms.Padding(3);
@@ -587,30 +587,30 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabMensagensSincrono
 			// 
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.BtnMessageTemplate);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageScheduling);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.BtnAddMessageAssociation);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageScheduling);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageDaysAwaitingAnswer);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageRecipientId);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageTitle);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageRecipientId);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageTitle);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageRecipientName);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageBody);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageRecipientName);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageBody);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageRecipientSegmentType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageAnswerType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageRecipientType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageAnswerType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageRecipientType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageType);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageLink);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageLink);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.CbxMessageDaysAwaitingAnswer);
-			this.tabMensagensSincrono.Controls.Add((System.Windows.Forms.Control)this.LblMessageRecipientSegmentType);
+			this.tabMensagensSincrono.Controls.Add(this.BtnMessageTemplate);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageType);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageScheduling);
+			this.tabMensagensSincrono.Controls.Add(this.BtnAddMessageAssociation);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageScheduling);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageDaysAwaitingAnswer);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageRecipientId);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageTitle);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageRecipientId);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageTitle);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageRecipientName);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageBody);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageRecipientName);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageBody);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageRecipientSegmentType);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageAnswerType);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageRecipientType);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageAnswerType);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageRecipientType);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageType);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageLink);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageLink);
+			this.tabMensagensSincrono.Controls.Add(this.CbxMessageDaysAwaitingAnswer);
+			this.tabMensagensSincrono.Controls.Add(this.LblMessageRecipientSegmentType);
 			this.tabMensagensSincrono.Location = new System.Drawing.Point(4, 22);
 			this.tabMensagensSincrono.Name     = "tabMensagensSincrono";
 			this.tabMensagensSincrono.Padding  = new System.Windows.Forms.Padding(3);
@@ -845,21 +845,21 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabUsuarioTurma
 			// 
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserClassTelefone);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassTelefone);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_TbxUserClassDelimiter);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.LblUserClassName);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassDelimiter);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_CcbUserClassPermissions);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.CbxUserClassName);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddUserClassAssociation);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassPermissions);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassFunctions);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassIntegrationIDUser);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserClassFunctions);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserClassIntegrationIDUser);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserClassEmail);
-			this.tabUsuarioTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblUserClassEmail);
+			this.tabUsuarioTurma.Controls.Add(this.m_CbxUserClassTelefone);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassTelefone);
+			this.tabUsuarioTurma.Controls.Add(this.m_TbxUserClassDelimiter);
+			this.tabUsuarioTurma.Controls.Add(this.LblUserClassName);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassDelimiter);
+			this.tabUsuarioTurma.Controls.Add(this.m_CcbUserClassPermissions);
+			this.tabUsuarioTurma.Controls.Add(this.CbxUserClassName);
+			this.tabUsuarioTurma.Controls.Add(this.m_BtnAddUserClassAssociation);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassPermissions);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassFunctions);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassIntegrationIDUser);
+			this.tabUsuarioTurma.Controls.Add(this.m_CbxUserClassFunctions);
+			this.tabUsuarioTurma.Controls.Add(this.m_CbxUserClassIntegrationIDUser);
+			this.tabUsuarioTurma.Controls.Add(this.m_CbxUserClassEmail);
+			this.tabUsuarioTurma.Controls.Add(this.m_LblUserClassEmail);
 			this.tabUsuarioTurma.Location = new System.Drawing.Point(4, 22);
 			this.tabUsuarioTurma.Name     = "tabUsuarioTurma";
 			this.tabUsuarioTurma.Padding  = new System.Windows.Forms.Padding(3);
@@ -1011,32 +1011,32 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabTurma
 			// 
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.ChkClassActive);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassGradeName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassGradeName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassNickname);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassGradeId);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassNickname);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassGradeId);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddClassAssociation);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassUnitName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassUnitId);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassUnitName);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassUnitId);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_BtnClassAssociateStudents);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassShift);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_BtnClassAssociateUsers);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassShift);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassIDIntegration);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassStartDate);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassIDIntegration);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassStartDate);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassDescription);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassEndDate);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblClassDescription);
-			this.tabTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxClassEndDate);
+			this.tabTurma.Controls.Add(this.ChkClassActive);
+			this.tabTurma.Controls.Add(this.m_LblClassName);
+			this.tabTurma.Controls.Add(this.m_CbxClassGradeName);
+			this.tabTurma.Controls.Add(this.m_CbxClassName);
+			this.tabTurma.Controls.Add(this.m_LblClassGradeName);
+			this.tabTurma.Controls.Add(this.m_LblClassNickname);
+			this.tabTurma.Controls.Add(this.m_CbxClassGradeId);
+			this.tabTurma.Controls.Add(this.m_CbxClassNickname);
+			this.tabTurma.Controls.Add(this.m_LblClassGradeId);
+			this.tabTurma.Controls.Add(this.m_BtnAddClassAssociation);
+			this.tabTurma.Controls.Add(this.m_CbxClassUnitName);
+			this.tabTurma.Controls.Add(this.m_LblClassUnitId);
+			this.tabTurma.Controls.Add(this.m_LblClassUnitName);
+			this.tabTurma.Controls.Add(this.m_CbxClassUnitId);
+			this.tabTurma.Controls.Add(this.m_BtnClassAssociateStudents);
+			this.tabTurma.Controls.Add(this.m_LblClassShift);
+			this.tabTurma.Controls.Add(this.m_BtnClassAssociateUsers);
+			this.tabTurma.Controls.Add(this.m_CbxClassShift);
+			this.tabTurma.Controls.Add(this.m_CbxClassIDIntegration);
+			this.tabTurma.Controls.Add(this.m_LblClassStartDate);
+			this.tabTurma.Controls.Add(this.m_LblClassIDIntegration);
+			this.tabTurma.Controls.Add(this.m_CbxClassStartDate);
+			this.tabTurma.Controls.Add(this.m_CbxClassDescription);
+			this.tabTurma.Controls.Add(this.m_LblClassEndDate);
+			this.tabTurma.Controls.Add(this.m_LblClassDescription);
+			this.tabTurma.Controls.Add(this.m_CbxClassEndDate);
 			this.tabTurma.Location = new System.Drawing.Point(4, 22);
 			this.tabTurma.Name     = "tabTurma";
 			this.tabTurma.Padding  = new System.Windows.Forms.Padding(3);
@@ -1293,24 +1293,24 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabAluno
 			// 
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.ChkStudentActive);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentRA);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentInactivationType);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_BtnStudentAssociateUser);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentInactivationType);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_BtnStudentAssociateClass);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentIntegrationID);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddStudentAssociation);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentIntegrationID);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentRA);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentNickname);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentName);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentNickname);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentName);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentGender);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentBirthdate);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentGender);
-			this.tabAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentBirthdate);
+			this.tabAluno.Controls.Add(this.ChkStudentActive);
+			this.tabAluno.Controls.Add(this.m_LblStudentRA);
+			this.tabAluno.Controls.Add(this.m_CbxStudentInactivationType);
+			this.tabAluno.Controls.Add(this.m_BtnStudentAssociateUser);
+			this.tabAluno.Controls.Add(this.m_LblStudentInactivationType);
+			this.tabAluno.Controls.Add(this.m_BtnStudentAssociateClass);
+			this.tabAluno.Controls.Add(this.m_CbxStudentIntegrationID);
+			this.tabAluno.Controls.Add(this.m_BtnAddStudentAssociation);
+			this.tabAluno.Controls.Add(this.m_LblStudentIntegrationID);
+			this.tabAluno.Controls.Add(this.m_CbxStudentRA);
+			this.tabAluno.Controls.Add(this.m_CbxStudentNickname);
+			this.tabAluno.Controls.Add(this.m_LblStudentName);
+			this.tabAluno.Controls.Add(this.m_LblStudentNickname);
+			this.tabAluno.Controls.Add(this.m_CbxStudentName);
+			this.tabAluno.Controls.Add(this.m_CbxStudentGender);
+			this.tabAluno.Controls.Add(this.m_LblStudentBirthdate);
+			this.tabAluno.Controls.Add(this.m_LblStudentGender);
+			this.tabAluno.Controls.Add(this.m_CbxStudentBirthdate);
 			this.tabAluno.Location = new System.Drawing.Point(4, 22);
 			this.tabAluno.Name     = "tabAluno";
 			this.tabAluno.Padding  = new System.Windows.Forms.Padding(3);
@@ -1497,17 +1497,17 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabAlunoTurma
 			// 
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_TbxStudentClassDelimiter);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.LblStudentClassName);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentClassDelimiter);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.CbxStudentClassName);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentClassRemovalType);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddStudentClassAssociation);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentClassRemovalType);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentClassIntegrationIDStudent);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentClassRA);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_CbxStudentClassIntegrationIDStudent);
-			this.tabAlunoTurma.Controls.Add((System.Windows.Forms.Control)this.m_LblStudentClassRA);
+			this.tabAlunoTurma.Controls.Add(this.m_TbxStudentClassDelimiter);
+			this.tabAlunoTurma.Controls.Add(this.LblStudentClassName);
+			this.tabAlunoTurma.Controls.Add(this.m_LblStudentClassDelimiter);
+			this.tabAlunoTurma.Controls.Add(this.CbxStudentClassName);
+			this.tabAlunoTurma.Controls.Add(this.m_CbxStudentClassRemovalType);
+			this.tabAlunoTurma.Controls.Add(this.m_BtnAddStudentClassAssociation);
+			this.tabAlunoTurma.Controls.Add(this.m_LblStudentClassRemovalType);
+			this.tabAlunoTurma.Controls.Add(this.m_LblStudentClassIntegrationIDStudent);
+			this.tabAlunoTurma.Controls.Add(this.m_CbxStudentClassRA);
+			this.tabAlunoTurma.Controls.Add(this.m_CbxStudentClassIntegrationIDStudent);
+			this.tabAlunoTurma.Controls.Add(this.m_LblStudentClassRA);
 			this.tabAlunoTurma.Location = new System.Drawing.Point(4, 22);
 			this.tabAlunoTurma.Name     = "tabAlunoTurma";
 			this.tabAlunoTurma.Padding  = new System.Windows.Forms.Padding(3);
@@ -1620,23 +1620,23 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// tabUsuarioAluno
 			// 
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentUserTelefone);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentTelefone);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.TbxUserStudentDelimiter);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentStudentIntegrationID);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.LblUserStudentDelimiter);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CcbUserStudentPermissions);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentUserEmail);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_BtnAddUserStudentAssociation);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentEmail);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentStudentIntegrationID);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentUserIntegrationID);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentRA);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentUserIntegrationID);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentType);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentPermissions);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_LblUserStudentType);
-			this.tabUsuarioAluno.Controls.Add((System.Windows.Forms.Control)this.m_CbxUserStudentStudentRA);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentUserTelefone);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentTelefone);
+			this.tabUsuarioAluno.Controls.Add(this.TbxUserStudentDelimiter);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentStudentIntegrationID);
+			this.tabUsuarioAluno.Controls.Add(this.LblUserStudentDelimiter);
+			this.tabUsuarioAluno.Controls.Add(this.m_CcbUserStudentPermissions);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentUserEmail);
+			this.tabUsuarioAluno.Controls.Add(this.m_BtnAddUserStudentAssociation);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentEmail);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentStudentIntegrationID);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentUserIntegrationID);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentRA);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentUserIntegrationID);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentType);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentPermissions);
+			this.tabUsuarioAluno.Controls.Add(this.m_LblUserStudentType);
+			this.tabUsuarioAluno.Controls.Add(this.m_CbxUserStudentStudentRA);
 			this.tabUsuarioAluno.Location = new System.Drawing.Point(4, 22);
 			this.tabUsuarioAluno.Name     = "tabUsuarioAluno";
 			this.tabUsuarioAluno.Padding  = new System.Windows.Forms.Padding(3);
@@ -1856,10 +1856,10 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			// 
 			// TabSpreadsheet
 			// 
-			this.TabSpreadsheet.Controls.Add((System.Windows.Forms.Control)this.m_ExcelGridView);
-			this.TabSpreadsheet.Controls.Add((System.Windows.Forms.Control)this.m_ChkRowAsHeader);
-			this.TabSpreadsheet.Controls.Add((System.Windows.Forms.Control)this.m_LblExcelSpreadsheet);
-			this.TabSpreadsheet.Controls.Add((System.Windows.Forms.Control)this.m_CbxExcelSheet);
+			this.TabSpreadsheet.Controls.Add(this.m_ExcelGridView);
+			this.TabSpreadsheet.Controls.Add(this.m_ChkRowAsHeader);
+			this.TabSpreadsheet.Controls.Add(this.m_LblExcelSpreadsheet);
+			this.TabSpreadsheet.Controls.Add(this.m_CbxExcelSheet);
 			this.TabSpreadsheet.Location = new System.Drawing.Point(4, 22);
 			this.TabSpreadsheet.Name     = "TabSpreadsheet";
 			this.TabSpreadsheet.Padding  = new System.Windows.Forms.Padding(3);
@@ -1964,7 +1964,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize    = new System.Drawing.Size(804, 666);
-			this.Controls.Add((System.Windows.Forms.Control)this.m_MainSplitContainer);
+			this.Controls.Add(this.m_MainSplitContainer);
 			this.Icon     = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name     = "FrmImportarExcel";
 			this.Text      = "Importar Planilha";

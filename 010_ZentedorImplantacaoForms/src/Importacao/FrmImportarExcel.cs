@@ -32,10 +32,6 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
         private DataSet m_ExcelRepresentation;
         private OpenFileDialog m_ExcelFileDialog = null;
-        /// <summary>
-        /// RegexOptions.Compiled pays the build cost once per form, since the pattern is checked on
-        /// every email cell.
-        /// </summary>
         private Regex m_EmailRegex = new Regex(@"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         /// <summary>
         /// The arguments are row, column name and reason. Each message ends with its own newline so
@@ -425,10 +421,10 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 var frmLoading = new FrmLoading();
                 // Validation for the message contract is selected by its display text. Renaming
                 // that combobox entry would silently turn this flag off.
-                bool supress = m_CbxContractType.SelectedIndex == m_CbxContractType.FindStringExact("Mensagem (Síncrono)");
+                bool suppress = m_CbxContractType.SelectedIndex == m_CbxContractType.FindStringExact("Mensagem (Síncrono)");
                 // The work runs inside FrmLoading's modal dialog. validateExcel receives the
                 // dialog so it can report through it.
-                frmLoading.Processo = () => { this.validateExcel(frmLoading, supress); };
+                frmLoading.Processo = () => { this.validateExcel(frmLoading, suppress); };
                 frmLoading.Texto = "Realizando a validação...";
                 frmLoading.ExibirErro = true;
                 frmLoading.ShowDialog();

@@ -39,7 +39,6 @@ namespace Zentedor.Implantacao.Forms.Importacao
             {
                 if (g_AlunosAmbiente != null && g_AlunosAmbiente.Status == Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
                 {
-                    spreadsheetLog = string.Empty;
                     foreach (var aluno in g_AlunosAmbiente.Alunos)
                     {
                         // Exact, case-sensitive name comparison; any spacing or accent difference
@@ -66,7 +65,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             return qtdRADiferentes;
         }
 
-        private void validateExcel(Form parent, bool supressValidations)
+        private void validateExcel(Form parent, bool suppressValidations)
         {
             g_SpreadsheetLog = string.Empty;
             var spreadsheetLog = string.Empty;
@@ -80,13 +79,12 @@ namespace Zentedor.Implantacao.Forms.Importacao
             g_SpreadsheetLog = $"{g_SpreadsheetLog}Log de Erros - {Path.GetFileNameWithoutExtension(m_ExcelFileDialog.FileName)} - {DateTime.Now}\r\n\r\n";
 
             var table = m_ExcelGridView.DataSource as DataTable;
-            // Despite the names, the outer loop walks rows and the inner walks columns. This
-            // clears colours left by a previous run before new ones are painted.
+            // This clears colours left by a previous run before new ones are painted.
             Invoke(new MethodInvoker(() =>
             {
-                for (int colIterator = 0; colIterator < table.Rows.Count; colIterator++)
+                for (int rowIndex = 0; rowIndex < table.Rows.Count; rowIndex++)
                 {
-                    for (int rowIterator = 0; rowIterator < table.Columns.Count; rowIterator++) { m_ExcelGridView.Rows[colIterator].Cells[rowIterator].Style.BackColor = Color.White; }
+                    for (int columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++) { m_ExcelGridView.Rows[rowIndex].Cells[columnIndex].Style.BackColor = Color.White; }
                 }
             }));
 
@@ -274,9 +272,9 @@ namespace Zentedor.Implantacao.Forms.Importacao
             string messageBody = "Deseja salvar o log de erro?\r\n\r\n" + invalidRowCount + " linhas inválidas;\r\n";
 
             // The RA, nickname and server checks also append their own sections to
-            // g_SpreadsheetLog. With supressValidations set, they are skipped and the dialog
+            // g_SpreadsheetLog. With suppressValidations set, they are skipped and the dialog
             // reports only the invalid-row count.
-            if (!supressValidations)
+            if (!suppressValidations)
             {
                 int qtdRADiferentes = validateStudentsWithDifferentRA();
                 int qtdRAIguais = validateStudentsWithSameRA();
@@ -292,8 +290,8 @@ namespace Zentedor.Implantacao.Forms.Importacao
             }
 
             // This runs off the UI thread, so every dialog and control access is marshalled
-            // through Invoke. 0x40000 is passed as MessageBoxOptions, which corresponds to
-            // ServiceNotification.
+            // through Invoke. 0x40000 (MB_TOPMOST, which has no MessageBoxOptions name) keeps the
+            // box on top.
             var dialog = (DialogResult)Invoke(new Func<DialogResult>(() =>
             {
                 return MessageBox.Show(parent, messageBody, "Informação", MessageBoxButtons.YesNo, MessageBoxIcon.Information,
@@ -302,7 +300,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
             
             if (dialog == DialogResult.Yes)
             {
-                var fileDialog = (string)Invoke(new Func<string>(() =>
+                var excelFileName = (string)Invoke(new Func<string>(() =>
                 {
                     return m_ExcelFileDialog.FileName;
                 }));
@@ -311,7 +309,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 v_SaveDialog.RestoreDirectory = true;
                 v_SaveDialog.Title = "Salvar Log de Erro";
                 v_SaveDialog.Filter = "Arquivo de Texto (*.txt)|*.txt|Todos os Arquivos (*.*)|*.*";
-                v_SaveDialog.FileName = Path.GetFileNameWithoutExtension(fileDialog) + "(ERROR_LOG).txt";
+                v_SaveDialog.FileName = Path.GetFileNameWithoutExtension(excelFileName) + "(ERROR_LOG).txt";
                 v_SaveDialog.CheckPathExists = true;
 
                 dialog = (DialogResult)Invoke(new Func<DialogResult>(() =>
@@ -320,7 +318,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 }));
 
                 // Yes is accepted alongside OK.
-                if (dialog == System.Windows.Forms.DialogResult.OK || dialog == System.Windows.Forms.DialogResult.Yes)
+                if (dialog == DialogResult.OK || dialog == DialogResult.Yes)
                 {
                     File.WriteAllText(v_SaveDialog.FileName, g_SpreadsheetLog);
                 }
@@ -370,7 +368,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
             if (dialog == DialogResult.Yes)
             {
-                var fileDialog = (string)Invoke(new Func<string>(() =>
+                var excelFileName = (string)Invoke(new Func<string>(() =>
                 {
                     return m_ExcelFileDialog.FileName;
                 }));
@@ -379,7 +377,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 v_SaveDialog.RestoreDirectory = true;
                 v_SaveDialog.Title = "Salvar Log de Erro";
                 v_SaveDialog.Filter = "Arquivo de Texto (*.txt)|*.txt|Todos os Arquivos (*.*)|*.*";
-                v_SaveDialog.FileName = Path.GetFileNameWithoutExtension(fileDialog) + "(ERROR_LOG).txt";
+                v_SaveDialog.FileName = Path.GetFileNameWithoutExtension(excelFileName) + "(ERROR_LOG).txt";
                 v_SaveDialog.CheckPathExists = true;
 
                 dialog = (DialogResult)Invoke(new Func<DialogResult>(() =>

@@ -88,13 +88,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
             // The crop margin control is wired to _photoUtils, whose ValueChanged drives the
             // margin crop.
             _photoUtils = new PhotoUtils(CropOffset);
-            _photoUtils.ValueChanged += _croppingUtils_ValueChanged;
+            _photoUtils.ValueChanged += _photoUtils_ValueChanged;
 
             _cropArearPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             _log = new Logger(string.Format("Arquivo de log da importação de fotos do ambiente {0} - " , usuario.Endereco), true, this);
         }
 
-        private void _croppingUtils_ValueChanged(object sender, EventArgs e)
+        private void _photoUtils_ValueChanged(object sender, EventArgs e)
         {
             if (_selectedPhoto != null)
             {
@@ -151,8 +151,6 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     if (anterior != null)
                         anterior.Dispose();
                 }
-
-                var area = _selectedPhoto.CropArea;
 
                 // Limits come from the loaded preview image, not from the stored PhotoItem size.
                 updateLimits(PreviewPhoto.Image.Width, PreviewPhoto.Image.Height);
@@ -441,16 +439,13 @@ namespace Zentedor.Implantacao.Forms.Importacao
 
                     }
 
-                    using (var thumbMem = new MemoryStream())
-                    {
-                        System.Drawing.Imaging.ImageCodecInfo codec = GetEncoder(System.Drawing.Imaging.ImageFormat.Jpeg);
+                    System.Drawing.Imaging.ImageCodecInfo codec = GetEncoder(System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                        System.Drawing.Imaging.EncoderParameters eps = new System.Drawing.Imaging.EncoderParameters(1);
-                        // JPEG quality 90 on a 0–100 scale.
-                        eps.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
+                    System.Drawing.Imaging.EncoderParameters eps = new System.Drawing.Imaging.EncoderParameters(1);
+                    // JPEG quality 90 on a 0–100 scale.
+                    eps.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
 
-                        newBitp.Save(path +fileName + ".jpg", codec, eps);
-                    }
+                    newBitp.Save(path +fileName + ".jpg", codec, eps);
                 }
             }
         }
@@ -473,14 +468,14 @@ namespace Zentedor.Implantacao.Forms.Importacao
         {
             var maxSize = width < height ? width : height;
             // The handler is detached while Maximum and Value are set so these assignments do not
-            // re-run _croppingUtils_ValueChanged and shrink the area again. Maximum must be set
+            // re-run _photoUtils_ValueChanged and shrink the area again. Maximum must be set
             // before Value, because NumericUpDown throws when Value exceeds Maximum. Maximum is
             // half the shorter side, so a margin on both sides cannot exceed that side. For
             // example, 300x400 allows up to 150.
-            _photoUtils.ValueChanged -= _croppingUtils_ValueChanged;
+            _photoUtils.ValueChanged -= _photoUtils_ValueChanged;
             CropOffset.Maximum = maxSize / 2;
             CropOffset.Value = _selectedPhoto.Offset;
-            _photoUtils.ValueChanged += _croppingUtils_ValueChanged;            
+            _photoUtils.ValueChanged += _photoUtils_ValueChanged;            
 
             LblPhotoPreview.Text = string.Format("Preview da foto (W: {0}  H: {1}):", width, height);
 
@@ -741,7 +736,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                     responseStream.Close();
                     var arquivoResposta = JsonConvert.DeserializeObject<ArquivoRespostaApiViewModel>(responseJson);
                     // The platform refuses an upload with a non-zero Status and no file id.
-                    if (arquivoResposta == null || arquivoResposta.Status != 0 || string.IsNullOrEmpty(arquivoResposta.id))
+                    if (arquivoResposta == null || arquivoResposta.Status != Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success || string.IsNullOrEmpty(arquivoResposta.id))
                         throw new InvalidOperationException(arquivoResposta == null ? responseJson : arquivoResposta.MensagemRetorno);
                     photo.FileId = arquivoResposta.id;
                     uploadCount++;
@@ -837,7 +832,7 @@ namespace Zentedor.Implantacao.Forms.Importacao
                 var resposta = ApiUtils.SendPostJson<ApiRespostaBaseViewModel>("api/aluno/adicionar-foto", data);
 
                 // Only a non-zero Status marks an error; a null response is not counted.
-                if (resposta != null && resposta.Status != 0)
+                if (resposta != null && resposta.Status != Alvetia.Cronus.Academico.Domain.Enum.ApiStatus.Success)
                 {
                     erro = true;
                 }
