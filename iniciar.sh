@@ -9,7 +9,7 @@ mono stubs/Plataforma/bin/Debug/net48/Plataforma.exe 5080 implantacao:senha123 &
 PLATAFORMA=$!
 trap 'kill $PLATAFORMA' EXIT
 export MONO_IOMAP=all
-cd 010_ZentedorImplantacaoForms/bin/Debug/net48
+cd Zentedor.Implantacao.Forms/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
   mono Zentedor.Implantacao.Forms.exe
 else
