@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the program against the platform stand-in: builds, starts the stand-in on 127.0.0.1:5080
 # (sign in with address http://127.0.0.1:5080/, login "implantacao", password "senha123"), then the
-# program, under Xvfb when there is no display. The local database is 010's bin folder's implantacao.db.
+# program, under Xvfb when there is no display. The local database is Zentedor.Implantacao.Forms' bin folder's implantacao.db.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Zentedor.Implantacao.sln -nologo -v q

@@ -18,7 +18,7 @@ using Zentedor.Implantacao.Service.Sincronizacao;
 namespace Zentedor.Implantacao.Tests
 {
     /// <summary>
-    /// The program's work with the platform (part 005), from the container, against the stand-in.
+    /// The program's work with the platform (Zentedor.Implantacao.Service), from the container, against the stand-in.
     /// </summary>
     public class ServicoImplantacaoTests
     {
